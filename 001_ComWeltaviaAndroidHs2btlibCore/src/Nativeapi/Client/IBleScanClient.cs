@@ -1,0 +1,4 @@
+using Android.Runtime;
+
+namespace Com.Weltavia.Android.Hs2btlib.Core.Nativeapi.Client {
+}

@@ -1,0 +1,9 @@
+namespace SetApp.Common
+{
+    public class BaseViewModel : BaseNotificationObject
+    {
+        public BaseViewModel()
+        {
+        }
+    }
+}

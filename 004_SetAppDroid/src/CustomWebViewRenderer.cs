@@ -1,0 +1,20 @@
+using Android.Content;
+using Android.Graphics;
+using Android.Webkit;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using AWebView = Android.Webkit.WebView;
+
+namespace SetApp.Droid
+{
+    /// <summary>
+    /// Plain WebView renderer with no extra behaviour.
+    /// </summary>
+    public class CustomWebViewRenderer : WebViewRenderer
+    {
+        public CustomWebViewRenderer() : base()
+        {
+
+        }
+    }
+}
