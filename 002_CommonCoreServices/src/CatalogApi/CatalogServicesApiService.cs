@@ -7,7 +7,7 @@ namespace Common.Core.Services.CatalogApi
     /// Adds nothing of its own. It exposes only the initialisation and URL helpers of the base
     /// class.
     /// </summary>
-    public class CatalogServicesApiService : BaseCatalogApiService, ICatalogServicesApiService
+    public class CatalogServicesApiService : BaseCatalogApiService, IBaseCatalogApiService
     {
     }
 }

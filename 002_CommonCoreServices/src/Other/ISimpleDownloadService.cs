@@ -1,4 +1,4 @@
-using Common.Core.Services.Other.Implementations.SimpleDownloadService;
+using static Common.Core.Services.Other.Implementations.SimpleDownloadService;
 
 using System;
 using System.Collections.Generic;
