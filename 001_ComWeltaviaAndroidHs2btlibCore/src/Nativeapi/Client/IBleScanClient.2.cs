@@ -3,8 +3,6 @@ using System.Text;
 using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
-using Java.Security;
-using Java.Security.Cert;
 
 namespace Com.Weltavia.Android.Hs2btlib.Core.Nativeapi.Client
 {

@@ -2,8 +2,6 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
-using Java.Security;
-using Java.Security.Cert;
 
 namespace Com.Weltavia.Android.Hs2btlib.Core.Nativeapi.Client
 {

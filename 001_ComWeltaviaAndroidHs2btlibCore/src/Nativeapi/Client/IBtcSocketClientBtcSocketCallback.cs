@@ -44,7 +44,7 @@ namespace Com.Weltavia.Android.Hs2btlib.Core.Nativeapi.Client {
 		}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public BtcSocketClientBtcSocketCallback () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe BtcSocketClientBtcSocketCallback () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle can already be set by the time this body runs. In that case no second Java
 			// object is created.

@@ -319,8 +319,9 @@ namespace Com.Weltavia.Android.Hs2btlib.Core.Nativeapi.Manager {
 			// The bytes are copied into a new Java array, and a null array goes to Java as a null
 			// reference. The Java array is created before the try, so if creating it fails there
 			// is no reference to free.
+			IntPtr native_p0 = (p0 != null) ? JNIEnv.NewArray (p0) : IntPtr.Zero;
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((p0 != null) ? JNIEnv.NewArray (p0) : IntPtr.Zero);
+			__args [0] = new JniArgumentValue (native_p0);
 			try {
 				_members.InstanceMethods.InvokeVirtualVoidMethod ("writeStream.([B)V", this, __args);
 			} finally {
@@ -328,8 +329,8 @@ namespace Com.Weltavia.Android.Hs2btlib.Core.Nativeapi.Manager {
 				// the Java side changed show up in the caller's buffer. Then the local reference
 				// is deleted so repeated writes do not fill the JNI local reference table.
 				if (p0 != null) {
-					JNIEnv.CopyArray (__args [0].l, p0);
-					JNIEnv.DeleteLocalRef (__args [0].l);
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
 				}
 				global::System.GC.KeepAlive (p0);
 			}

@@ -1,21 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
 using Android.Runtime;
-using Com.Weltavia.Android.Hs2btlib.Util;
-using Com.Weltavia.Android.Hs2btlib.Core.Dto.Request;
-using Com.Weltavia.Android.Hs2btlib.Core.Ble;
+using Java.Interop;
 using Com.Weltavia.Android.Hs2btlib.Core.Nativeapi;
-using Com.Weltavia.Android.Hs2btlib.Core.Command;
-using Com.Weltavia.Android.Hs2btlib.Core.Factory;
-using Com.Weltavia.Android.Hs2btlib.Core.Ble.Bluez;
-using Com.Weltavia.Android.Hs2btlib.Core.Ble.Common;
-using Com.Weltavia.Android.Hs2btlib.Core.Manager;
-using Com.Weltavia.Android.Hs2btlib.Core.Ble.Test;
-using Com.Weltavia.Android.Hs2btlib.Core.Ble.Gatt;
-using Com.Weltavia.Android.Hs2btlib.Logger;
-using Com.Weltavia.Android.Hs2btlib.Core.Hs.Hilink;
-using Com.Weltavia.Android.Hs2btlib.Core.Util;
-using Com.Weltavia.Android.Hs2btlib.Core.Exceptions;
 
 namespace Com.Weltavia.Android.Hs2btlib.Core.Nativeapi.Model {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.weltavia.android.hs2btlib.core.nativeapi.model']/class[@name='BleDevice']"

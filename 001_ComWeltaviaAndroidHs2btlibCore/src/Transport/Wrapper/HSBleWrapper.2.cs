@@ -5,7 +5,6 @@ using Java.Interop;
 
 namespace Com.Weltavia.Android.Hs2btlib.Core.Transport.Wrapper {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.weltavia.android.hs2btlib.core.transport.wrapper']/class[@name='HSBleWrapper']"
-	[global::Android.Runtime.Register ("com/weltavia/android/hs2btlib/core/transport/wrapper/HSBleWrapper", DoNotGenerateAcw=true)]
 	public partial class HSBleWrapper : global::Java.Lang.Object {
 
 		/// <summary>
@@ -496,6 +495,113 @@ namespace Com.Weltavia.Android.Hs2btlib.Core.Transport.Wrapper {
 			}
 
 			public EventHandler<AdapterStateEventArgs>? Handler;
+		}
+
+		public partial class ConnectEventArgs : global::System.EventArgs {
+
+			public ConnectEventArgs (global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice p0)
+			{
+				this.p0 = p0;
+			}
+
+			global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice p0;
+			public global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice P0 {
+				get { return p0; }
+			}
+		}
+
+		public partial class ConnectionErrorEventArgs : global::System.EventArgs {
+
+			public ConnectionErrorEventArgs (global::Com.Weltavia.Android.Hs2btlib.Core.Transport.Model.HSError p0)
+			{
+				this.p0 = p0;
+			}
+
+			global::Com.Weltavia.Android.Hs2btlib.Core.Transport.Model.HSError p0;
+			public global::Com.Weltavia.Android.Hs2btlib.Core.Transport.Model.HSError P0 {
+				get { return p0; }
+			}
+		}
+
+		public partial class ConnectionLostEventArgs : global::System.EventArgs {
+
+			public ConnectionLostEventArgs (global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice p0)
+			{
+				this.p0 = p0;
+			}
+
+			global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice p0;
+			public global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice P0 {
+				get { return p0; }
+			}
+		}
+
+		public partial class DisconnectEventArgs : global::System.EventArgs {
+
+			public DisconnectEventArgs (global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice p0)
+			{
+				this.p0 = p0;
+			}
+
+			global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice p0;
+			public global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice P0 {
+				get { return p0; }
+			}
+		}
+
+		[global::Android.Runtime.Register ("mono/com/weltavia/android/hs2btlib/core/transport/wrapper/HSBleWrapper_ConnectionListenerImplementor")]
+		internal sealed partial class IConnectionListenerImplementor : global::Java.Lang.Object, IConnectionListener {
+
+			object sender;
+
+			public IConnectionListenerImplementor (object sender)
+				: base (
+					global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/weltavia/android/hs2btlib/core/transport/wrapper/HSBleWrapper_ConnectionListenerImplementor", "()V"),
+					JniHandleOwnership.TransferLocalRef)
+			{
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				this.sender = sender;
+			}
+
+			public EventHandler<ConnectEventArgs>? OnConnectHandler;
+			public void OnConnect (global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice? p0)
+			{
+				var __h = OnConnectHandler;
+				if (__h != null)
+					__h (sender, new ConnectEventArgs (p0));
+			}
+
+			public EventHandler<ConnectionErrorEventArgs>? OnConnectionErrorHandler;
+			public void OnConnectionError (global::Com.Weltavia.Android.Hs2btlib.Core.Transport.Model.HSError? p0)
+			{
+				var __h = OnConnectionErrorHandler;
+				if (__h != null)
+					__h (sender, new ConnectionErrorEventArgs (p0));
+			}
+
+			public EventHandler<ConnectionLostEventArgs>? OnConnectionLostHandler;
+			public void OnConnectionLost (global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice? p0)
+			{
+				var __h = OnConnectionLostHandler;
+				if (__h != null)
+					__h (sender, new ConnectionLostEventArgs (p0));
+			}
+
+			public EventHandler<DisconnectEventArgs>? OnDisconnectHandler;
+			public void OnDisconnect (global::Com.Weltavia.Android.Hs2btlib.Common.HSBleDevice? p0)
+			{
+				var __h = OnDisconnectHandler;
+				if (__h != null)
+					__h (sender, new DisconnectEventArgs (p0));
+			}
+
+			/// <summary>
+			/// True only when none of the four connection handlers is attached.
+			/// </summary>
+			internal static bool __IsEmpty (IConnectionListenerImplementor value)
+			{
+				return value.OnConnectHandler == null && value.OnConnectionErrorHandler == null && value.OnConnectionLostHandler == null && value.OnDisconnectHandler == null;
+			}
 		}
 	}
 }

@@ -4,11 +4,9 @@ using Java.Interop;
 
 namespace Com.Weltavia.Android.Hs2btlib.Core.Transport.Wrapper {
 
-	[global::Android.Runtime.Register ("com/weltavia/android/hs2btlib/core/transport/wrapper/HSBleWrapper", DoNotGenerateAcw=true)]
 	public partial class HSBleWrapper : global::Java.Lang.Object
 	{
 
-		[global::Android.Runtime.Register ("mono/com/weltavia/android/hs2btlib/core/transport/wrapper/HSBleWrapper_ScanListenerImplementor")]
 		internal sealed partial class IScanListenerImplementor : global::Java.Lang.Object, global::Com.Weltavia.Android.Hs2btlib.Core.Transport.Wrapper.HSBleWrapper.IScanListener {
 
 			/// <summary>

@@ -12,6 +12,113 @@ namespace Com.Weltavia.Android.Hs2btlib.Core.Transport.Wrapper
     {
         internal partial class IDeviceInfoListenerInvoker : Java.Lang.Object, IDeviceInfoListener
         {
+            private static IntPtr java_class_ref
+            {
+                get
+                {
+                    return _members.JniPeerType.PeerReference.Handle;
+                }
+            }
+
+            private IntPtr class_ref;
+
+            [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+            [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+            public override global::Java.Interop.JniPeerMembers JniPeerMembers
+            {
+                get
+                {
+                    return _members;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+            [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+            protected override IntPtr ThresholdClass
+            {
+                get
+                {
+                    return this.class_ref;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+            [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+            protected override global::System.Type ThresholdType
+            {
+                get
+                {
+                    return _members.ManagedPeerType;
+                }
+            }
+
+            static IntPtr Validate(IntPtr handle)
+            {
+                if (!JNIEnv.IsInstanceOf(handle, java_class_ref))
+                    throw new InvalidCastException(
+                        string.Format(
+                            "Unable to convert instance of type '{0}' to type '{1}'.",
+                            JNIEnv.GetClassNameFromInstance(handle),
+                            "com.weltavia.android.hs2btlib.core.transport.wrapper.HSBleWrapper.DeviceInfoListener"));
+                return handle;
+            }
+
+            protected override void Dispose(bool disposing)
+            {
+                if (this.class_ref != IntPtr.Zero)
+                    JNIEnv.DeleteGlobalRef(this.class_ref);
+                this.class_ref = IntPtr.Zero;
+                base.Dispose(disposing);
+            }
+
+            public IDeviceInfoListenerInvoker(IntPtr handle, JniHandleOwnership transfer) : base(Validate(handle), transfer)
+            {
+                IntPtr local_ref = JNIEnv.GetObjectClass(Handle);
+                this.class_ref = JNIEnv.NewGlobalRef(local_ref);
+                JNIEnv.DeleteLocalRef(local_ref);
+            }
+
+            IntPtr id_onDeviceInfoError_Lcom_weltavia_android_hs2btlib_common_HSBleDevice_Lcom_weltavia_android_hs2btlib_core_transport_model_HSError_;
+            public unsafe void OnDeviceInfoError(HSBleDevice p0, HSError p1)
+            {
+                if (id_onDeviceInfoError_Lcom_weltavia_android_hs2btlib_common_HSBleDevice_Lcom_weltavia_android_hs2btlib_core_transport_model_HSError_ == IntPtr.Zero)
+                    id_onDeviceInfoError_Lcom_weltavia_android_hs2btlib_common_HSBleDevice_Lcom_weltavia_android_hs2btlib_core_transport_model_HSError_ = JNIEnv.GetMethodID(class_ref, "onDeviceInfoError", "(Lcom/weltavia/android/hs2btlib/common/HSBleDevice;Lcom/weltavia/android/hs2btlib/core/transport/model/HSError;)V");
+                JValue* __args = stackalloc JValue[2];
+                __args[0] = new JValue(p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object)p0).Handle);
+                __args[1] = new JValue(p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object)p1).Handle);
+                JNIEnv.CallVoidMethod(base.Handle, id_onDeviceInfoError_Lcom_weltavia_android_hs2btlib_common_HSBleDevice_Lcom_weltavia_android_hs2btlib_core_transport_model_HSError_, __args);
+            }
+
+            IntPtr id_onDeviceInfoFound_Lcom_weltavia_android_hs2btlib_common_HSBleDevice_arrayBarrayBarrayB;
+            public unsafe void OnDeviceInfoFound(HSBleDevice p0, byte[] p1, byte[] p2, byte[] p3)
+            {
+                if (id_onDeviceInfoFound_Lcom_weltavia_android_hs2btlib_common_HSBleDevice_arrayBarrayBarrayB == IntPtr.Zero)
+                    id_onDeviceInfoFound_Lcom_weltavia_android_hs2btlib_common_HSBleDevice_arrayBarrayBarrayB = JNIEnv.GetMethodID(class_ref, "onDeviceInfoFound", "(Lcom/weltavia/android/hs2btlib/common/HSBleDevice;[B[B[B)V");
+                IntPtr native_p1 = JNIEnv.NewArray(p1);
+                IntPtr native_p2 = JNIEnv.NewArray(p2);
+                IntPtr native_p3 = JNIEnv.NewArray(p3);
+                JValue* __args = stackalloc JValue[4];
+                __args[0] = new JValue(p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object)p0).Handle);
+                __args[1] = new JValue(native_p1);
+                __args[2] = new JValue(native_p2);
+                __args[3] = new JValue(native_p3);
+                JNIEnv.CallVoidMethod(base.Handle, id_onDeviceInfoFound_Lcom_weltavia_android_hs2btlib_common_HSBleDevice_arrayBarrayBarrayB, __args);
+                // Java may have written into the arrays, so their contents are copied back.
+                if (p1 != null) {
+                    JNIEnv.CopyArray(native_p1, p1);
+                    JNIEnv.DeleteLocalRef(native_p1);
+                }
+                if (p2 != null) {
+                    JNIEnv.CopyArray(native_p2, p2);
+                    JNIEnv.DeleteLocalRef(native_p2);
+                }
+                if (p3 != null) {
+                    JNIEnv.CopyArray(native_p3, p3);
+                    JNIEnv.DeleteLocalRef(native_p3);
+                }
+            }
+
+            IntPtr id_onDeviceInfoNotFound_Lcom_weltavia_android_hs2btlib_common_HSBleDevice_;
             public unsafe void OnDeviceInfoNotFound(HSBleDevice p0)
             {
                 // The method ID is looked up on the first call only and then reused from this

@@ -1,0 +1,35 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Weltavia.Android.Hs2btlib.Common {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.weltavia.android.hs2btlib.common']/class[@name='HSException']"
+	[global::Android.Runtime.Register ("com/weltavia/android/hs2btlib/common/HSException", DoNotGenerateAcw=true)]
+	public partial class HSException : global::Java.Lang.Exception {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/weltavia/android/hs2btlib/common/HSException", typeof (HSException));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected HSException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
