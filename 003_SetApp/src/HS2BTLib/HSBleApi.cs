@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using SetApp.Constants;
 using SetApp.Controls;
 using SetApp.Protocol.Commands;
 namespace SetApp.HS2BTLib
@@ -180,7 +179,7 @@ namespace SetApp.HS2BTLib
 
 		public void Reconnect()
 		{
-			DeviceStatus.Current.SyncVisibility = true;
+			Common.DeviceStatus.Current.SyncVisibility = true;
 			Protocol.HSDevice.Current.Disconnect(false);
 			Connect();
 			// Set after Connect returns; relies on the connected event arriving later so
