@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Android;
-using Android.Bluetooth;
 using Android.OS;
 using SetApp.Common;
 using Xamarin.Essentials;

@@ -1,5 +1,4 @@
 using SetApp.Controls;
-using SetApp.Docs.DLL.Helpers;
 using System;
 using System.Linq;
 using Android.App;
@@ -7,6 +6,7 @@ using Android.Text;
 using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
+using Button = Android.Widget.Button;
 using SetApp.Common;
 using SetApp.Protocol.Commands;
 using Xamarin.Forms;
@@ -142,7 +142,7 @@ namespace SetApp.Droid
 			bool addLyaout = false;
 
 			//EditText
-			if (type.HasFlag(CustomAlert.AlertType.Input))
+			if (type.HasFlag(CustomAlert.AlertType.TextBox))
 			{
 				editText = new EditText(Forms.Context);
 
@@ -150,7 +150,7 @@ namespace SetApp.Droid
 				{
 					// A password combined with DoubleInput uses the number class; a single
 					// password uses the text class.
-					editText.InputType = (type.HasFlag(CustomAlert.AlertType.DoubleInput) ? Android.Text.InputTypes.ClassNumber : Android.Text.InputTypes.ClassText)
+					editText.InputType = (type.HasFlag(CustomAlert.AlertType.SecondTextBox) ? Android.Text.InputTypes.ClassNumber : Android.Text.InputTypes.ClassText)
 					| Android.Text.InputTypes.TextVariationPassword;
 					editText.TransformationMethod = PasswordTransformationMethod.Instance;
 					// Password entry is limited to five characters.
@@ -170,7 +170,7 @@ namespace SetApp.Droid
 			}
 			// DoubleInput reuses editText, so it expects the Input flag to be set as well;
 			// otherwise editText is still null or left over from an earlier dialog.
-			if(type.HasFlag(CustomAlert.AlertType.DoubleInput))
+			if(type.HasFlag(CustomAlert.AlertType.SecondTextBox))
 			{
 				//EditText
 				secondText = new EditText(Xamarin.Forms.Forms.Context);
@@ -205,7 +205,7 @@ namespace SetApp.Droid
 				addLyaout = true;
 			}
 			//checkboxes
-			if (type.HasFlag(CustomAlert.AlertType.Multimask))
+			if (type.HasFlag(CustomAlert.AlertType.CheckBox))
 			{
 				if (dialog.checkBoxText?.Count > 0)
 				{
@@ -228,7 +228,7 @@ namespace SetApp.Droid
 					});
 				}
 			}
-			else if (type.HasFlag(CustomAlert.AlertType.Bitmask))
+			else if (type.HasFlag(CustomAlert.AlertType.RadioBox))
 			{
 				if (dialog.checkBoxText?.Count > 0)
 				{
@@ -284,7 +284,7 @@ namespace SetApp.Droid
 					layout.AddView(pickerMin, params1);
 
 				}
-				else if (dialog.pickerType.Equals(CustomAlert.PickerType.Range))
+				else if (dialog.pickerType.Equals(CustomAlert.PickerType.DailyInterval))
 				{
 					// The value is in hours, for example 50 gives 2 days and 2 hours.
 					int d = dialog.pickerValue / 24;
@@ -370,7 +370,7 @@ namespace SetApp.Droid
 				builder.SetView(layout);
 			}
 
-			builder.SetCancelable(type.HasFlag(CustomAlert.AlertType.OptionalCancel));
+			builder.SetCancelable(type.HasFlag(CustomAlert.AlertType.Cancelable));
 
 			builder.SetPositiveButton(dialog.Buttons[0], (senderAlert, args) =>
 			{
@@ -380,8 +380,8 @@ namespace SetApp.Droid
 				// through to the text result.
 				switch (type)
 				{
-					case CustomAlert.AlertType.Multimask:
-					case CustomAlert.AlertType.Bitmask:
+					case CustomAlert.AlertType.CheckBox:
+					case CustomAlert.AlertType.RadioBox:
 						retText = bitmask;
 						break;
 					case CustomAlert.AlertType.Picker:
@@ -401,7 +401,7 @@ namespace SetApp.Droid
 							case CustomAlert.PickerType.Time:
 								retText = (pickerHour.Value*60 + pickerMin.Value).ToString();
 								break;
-							case CustomAlert.PickerType.Range:
+							case CustomAlert.PickerType.DailyInterval:
 								int intervalMinutes = (pickerDay.Value * 24 + pickerHour.Value);
 								// The result is in hours: zero becomes 1 and anything over 744,
 								// which is 31 days, is capped at 744.
@@ -417,7 +417,7 @@ namespace SetApp.Droid
 						break;
 					default:
 						retText = editText?.Text;
-						if (type.HasFlag(CustomAlert.AlertType.DoubleInput) && !type.HasFlag(CustomAlert.AlertType.Password))
+						if (type.HasFlag(CustomAlert.AlertType.SecondTextBox) && !type.HasFlag(CustomAlert.AlertType.Password))
 						{
 							// The name and description are joined as "name|description".
 							retText = $"{retText}|{secondText?.Text}";
@@ -451,7 +451,7 @@ namespace SetApp.Droid
 			var neutralButton = PopUp.GetButton((int)DialogButtonType.Neutral);
 			neutralButton?.EnableTwoLines();
 
-			if (type.HasFlag(CustomAlert.AlertType.DoubleInput))
+			if (type.HasFlag(CustomAlert.AlertType.SecondTextBox))
 			{
 				okButton = PopUp.GetButton((int)DialogButtonType.Positive);
 				// OK starts disabled until the text watchers enable it.

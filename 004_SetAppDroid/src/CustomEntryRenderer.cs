@@ -6,8 +6,6 @@ using Android.Graphics;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using Android.Media;
-using Android.Views.InputMethods;
 
 namespace SetApp.Droid
 {

@@ -1,5 +1,4 @@
 using Android.Content;
-using Android.Media;
 using Android.Views;
 using Android.Widget;
 using SetApp.Controls;

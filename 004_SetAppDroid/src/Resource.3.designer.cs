@@ -5,7 +5,6 @@ namespace SetApp.Droid {
 	/// <summary>
 	///  aapt tool 中预定义的资源引用对象。
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.2.120")]
 	public partial class Resource {
 		
 		public partial class Styleable {

@@ -2,8 +2,6 @@ using System.Linq;
 using Android;
 using Android.App;
 using Android.Content;
-using Android.Hardware;
-using Android.Media;
 using Android.OS;
 using Android.Provider;
 using SetApp.Services;

@@ -17,7 +17,7 @@ namespace SetApp.Controls
         /// </summary>
         [Flags]
         public enum AlertType { Message = 0x1, TextBox = 0x2, SecondTextBox = 0x4, Password = 0x8, CheckBox = 0x10, RadioBox = 0x20, Picker = 0x40, Progress = 0x80, Cancelable = 0x100 };
-        public enum PickerType { Time, Interval, Temp, Volume, FlushTime, Text, DailyInterval };
+        public enum PickerType { Time, Interval, Temp, Volume, FlushTime, Text, DailyInterval, Date };
 
         internal AlertType Type { get; set; }
         public String Title { get; set; }

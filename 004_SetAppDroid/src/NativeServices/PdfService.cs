@@ -1,12 +1,9 @@
 using Android.Content;
 using Android.Graphics;
-using Android.Graphics.Pdf;
 using Java.IO;
 using PdfSharp.Drawing;
 using SetApp.Common;
-using SetApp.Common.PageModels;
 using SetApp.Droid.NativeServices;
-using SetApp.Droid.NativeServices.Helper;
 using SetApp.Protocol;
 using SetApp.Services;
 using System;
