@@ -9,7 +9,7 @@ namespace SetApp
     public partial class App : Application
     {
         private static bool _sleepMode;
-        public IServiceProvider Services;
+        public ServiceProvider Services;
 
         public static CustomSettings Settings { get; private set; }
 

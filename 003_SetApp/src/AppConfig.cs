@@ -1,6 +1,6 @@
 using SetApp.Common;
 using SetApp.Enums;
-using SetApp.HS2BTLib.HSBleDevice;
+using static SetApp.HS2BTLib.HSBleDevice;
 using SetApp.Protocol;
 using System.Collections.Generic;
 using System.IO;

@@ -1,4 +1,3 @@
-using SetApp.Resx;
 using System;
 using System.ComponentModel;
 

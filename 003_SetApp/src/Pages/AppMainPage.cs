@@ -2,7 +2,6 @@ using System;
 using Xamarin.Forms;
 using SetApp.Common;
 using SetApp.Controls;
-using SetApp.Controls.MenuViews;
 using SetApp.Protocol;
 using SetApp.Protocol.Commands;
 using SetApp.HS2BTLib;

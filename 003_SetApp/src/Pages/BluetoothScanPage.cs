@@ -6,7 +6,6 @@ using System.Collections.ObjectModel;
 using SetApp.Protocol;
 using SetApp.Interfaces;
 using SetApp.Common;
-using Plugin.Permissions.Abstractions;
 using System.Threading.Tasks;
 using SetApp.Controls;
 using System.Collections.Generic;

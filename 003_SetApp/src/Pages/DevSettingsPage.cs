@@ -2,6 +2,7 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using SetApp.Protocol.Commands;
 using Xamarin.Forms;
 
 namespace SetApp.Pages

@@ -136,8 +136,8 @@ namespace SetApp.Pages
         }
 
         /// <summary>
-        /// Reads the check state from the cell after the tap. WST is sent when it is checked and
-        /// WRT when it is unchecked.
+        /// Reads the check state from the cell after the tap. SET is sent when it is checked and
+        /// RST when it is unchecked.
         /// </summary>
         private void SetSelection(CallbackItem sender, FlushMessagePage.MessageType type, int info, int bit)
         {
@@ -150,7 +150,7 @@ namespace SetApp.Pages
                 var request = new HSCommand
                 {
                     Identifier = "82",
-                    ConnectionType = enable ? HSCommand.Connection.WST : HSCommand.Connection.WRT,
+                    ConnectionType = enable ? HSCommand.Connection.SET : HSCommand.Connection.RST,
                     Parameter = new List<string>() { bit.ToString() },
                 };
 
@@ -165,7 +165,7 @@ namespace SetApp.Pages
                 var request = new HSCommand
                 {
                     Identifier = "81",
-                    ConnectionType = isEnabled ? HSCommand.Connection.WST : HSCommand.Connection.WRT,
+                    ConnectionType = isEnabled ? HSCommand.Connection.SET : HSCommand.Connection.RST,
                     Parameter = new List<string>() { info.ToString(), bit.ToString() },
                 };
 

@@ -7,6 +7,7 @@ using SetApp.Controls;
 using SetApp.Protocol;
 using SetApp.Protocol.Commands;
 using Xamarin.Forms;
+using CheckBox = SetApp.Controls.CheckBox;
 
 namespace SetApp.Pages
 {
@@ -250,8 +251,8 @@ namespace SetApp.Pages
             // The selection is remembered for the confirmation. Button 0 is Delete, and the
             // program is reset using its device-wide ID.
             currentSelectedItem = sender.Control;
-            var alert = new MessageAlert(LangManager.Current.GetLocal("flush_program_delete_title"),
-                buttonTitles: new[] { LangManager.Current.GetLocal("action_delete"), LangManager.Current.GetLocal("action_cancel") });
+            var alert = new MessageAlert(LangManager.Current.GetLocal("flush_program_delete_title"), null,
+                new[] { LangManager.Current.GetLocal("action_delete"), LangManager.Current.GetLocal("action_cancel") });
 
             alert.AlertClosed += (s, e) =>
             {

@@ -6,14 +6,13 @@ using SetApp.Controls;
 using SetApp.CListView;
 using SetApp.HS2BTLib;
 using SetApp.Pages.Extras;
-using SetApp.Popups;
 using SetApp.Protocol;
 using SetApp.Protocol.Commands;
 using SetApp.Services;
-using SetApp.Services.Protocol;
 using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using CheckBox = SetApp.Controls.CheckBox;
 
 
 namespace SetApp.Pages

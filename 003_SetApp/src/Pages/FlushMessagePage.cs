@@ -9,6 +9,7 @@ using Xamarin.Forms;
 using System.Linq;
 using SetApp.Protocol;
 using SetApp.Protocol.Commands;
+using CheckBox = SetApp.Controls.CheckBox;
 
 namespace SetApp.Pages
 {

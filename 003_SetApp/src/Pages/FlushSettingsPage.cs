@@ -7,6 +7,7 @@ using SetApp.Controls;
 using SetApp.Protocol;
 using SetApp.Protocol.Commands;
 using Xamarin.Forms;
+using CheckBox = SetApp.Controls.CheckBox;
 
 namespace SetApp.Pages
 {

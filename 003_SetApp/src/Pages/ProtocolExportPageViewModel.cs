@@ -85,12 +85,12 @@ namespace SetApp.Pages
 		public ProtocolExportPageViewModel(IAlertPresenter requestAlertPresenter, Stacks startStack)
 		{
 			// Bound where a command is needed but nothing must happen.
-			EmptyCommand = new Command(delegate
+			EmptyCommand = new Command(delegate ()
             {
 				/* Empty command */
 			});
 
-			ProtocolExportCommand = new Command(delegate
+			ProtocolExportCommand = new Command(delegate ()
 				{
 					VisibleStack = Stacks.Settings;
 				});
@@ -147,8 +147,8 @@ namespace SetApp.Pages
 						return;
 					}
 
-					// Format button 0 is CSV; any other id is PDF.
-					var format = FormatButtonId == 0 ? ExportFormat.CSV : ExportFormat.PDF;
+					// Format button 0 is PDF; any other id is CSV.
+					var format = FormatButtonId == 0 ? ExportFormat.Pdf : ExportFormat.Csv;
 
 					// With nothing read, no file is produced; instead the user is told and
 					// returned to the settings step once the alert is closed.
@@ -692,13 +692,13 @@ namespace SetApp.Pages
 					// Cleared before the read starts so the finish callback, which sets it true,
 					// cannot be overtaken and leave it false.
 					FlushReadingDone = false;
-					protocolReader.ReadFlushLogs(showProgress: false);
+					protocolReader.ReadFlushLogs(withAlert: false);
 			}
 
 			if (EventChecked)
 			{
 				EventReadingDone = false;
-				protocolReader.ReadEventLogs(showProgress: false);
+				protocolReader.ReadEventLogs(withAlert: false);
 			}
 
 			// Object data is taken synchronously, so its flag is cleared and set again in the same

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using SetApp.Common;
 using SetApp.Controls;
 using SetApp.Pages.Extras;
-using SetApp.Popups;
 using SetApp.Protocol;
 using SetApp.Protocol.Commands;
 using SetApp.Services;
@@ -89,8 +88,8 @@ namespace SetApp.Pages
                 if (e.ButtonIndex.Equals(0))
                 {
 
-                    var deleteFlush = e.CheckBoxBitmask.IsBitSet(0);
-                    var deleteEvents = e.CheckBoxBitmask.IsBitSet(1);
+                    var deleteFlush = e.Text.IsBitSet(0);
+                    var deleteEvents = e.Text.IsBitSet(1);
 
                     // Command "102" with parameter 0 deletes the flush log and with parameter 1
                     // the event log. Each page is cleared only when the device answers, and with

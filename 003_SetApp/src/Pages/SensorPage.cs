@@ -8,6 +8,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Xamarin.Forms;
 using static SetApp.CListView.CustomCellModel;
+using CheckBox = SetApp.Controls.CheckBox;
 
 namespace SetApp.Pages
 {

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Xamarin.Forms;
+using CheckBox = SetApp.Controls.CheckBox;
 
 namespace SetApp.Pages
 {

@@ -7,6 +7,7 @@ using SetApp.Common;
 using SetApp.Protocol.Commands;
 using System.Collections.ObjectModel;
 using System.Timers;
+using CheckBox = SetApp.Controls.CheckBox;
 
 namespace SetApp.Pages
 {

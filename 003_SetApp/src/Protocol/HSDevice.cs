@@ -1158,7 +1158,7 @@ namespace SetApp.Protocol
 
                     SetValueForKey(errBitStr, errBitValue.SetBit(errBit, errBitSet));
 
-                    UpdateEventLog(errBitSet ? HSLog.EventType.ErrorSet : HSLog.EventType.ErrorReset, errType, errBit);
+                    UpdateEventLog(errBitSet ? HSLog.EventType.ErrorRisen : HSLog.EventType.ErrorCleared, errType, errBit);
                     break;
             }
         }
@@ -1180,7 +1180,7 @@ namespace SetApp.Protocol
                     var warningValue = GetValueForKey("82", "0");
                     var warningBitSet = command.ConnectionType.Equals(HSCommand.Connection.SET);
                     SetValueForKey("82", warningValue.SetBit(warningbitString, warningBitSet));
-                    UpdateEventLog(warningBitSet ? HSLog.EventType.WarningRisen : HSLog.EventType.WarningClear, warningbitString);
+                    UpdateEventLog(warningBitSet ? HSLog.EventType.WarningRisen : HSLog.EventType.WarningCleared, warningbitString);
 
                     // A SET whose parameter has bit 2 set resets the simulated clock to 0. The
                     // next Set on a simulated device then logs warning 4 again.

@@ -352,6 +352,11 @@ namespace SetApp.Protocol
         }
 
         /// <summary>
+        /// Where an entry lies against the filter's time range.
+        /// </summary>
+        private enum FilterState { Valid, Invalid, NewerThanEndRange }
+
+        /// <summary>
         /// This has side effects. An entry flagged with time loss is given the timestamp of the
         /// entry checked just before it, and any other entry stores its own timestamp for the next
         /// one. The result therefore depends on the order in which entries are checked.

@@ -1,8 +1,7 @@
 using System;
-using SetApp.Bluetooth;
 using SetApp.Common;
 using SetApp.Protocol.Commands;
-using static SetApp.CPopup.CustomAlert;
+using static SetApp.Controls.CustomAlert;
 
 namespace SetApp.Protocol
 {

@@ -4,7 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading.Tasks;
 using SetApp.Enums;
-using SetApp.HS2BTLib.HSBleDevice;
+using static SetApp.HS2BTLib.HSBleDevice;
 using SetApp.Interfaces;
 
 namespace SetApp.Services
@@ -49,7 +49,7 @@ namespace SetApp.Services
             
             foreach (var device in devices)
             {
-                if (device != HsDeviceType.None)
+                if (device != HsDeviceType.Unknown)
                 {
                     var installationDocuments = AppConfig.GetDocumentsInFileSavePath(ManualType.Installation, device);
                     var maintenanceDocuments = AppConfig.GetDocumentsInFileSavePath(ManualType.Maintenance, device);

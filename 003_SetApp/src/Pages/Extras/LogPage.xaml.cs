@@ -7,7 +7,6 @@ using SetApp.Common;
 using SetApp.Controls;
 using SetApp.Controls.AlertDialog;
 using SetApp.CListView;
-using SetApp.Popups;
 using SetApp.Protocol;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -261,5 +260,10 @@ namespace SetApp.Pages.Extras
         /// finishes.
         /// </summary>
         public bool NoEntriesVisible => !ItemsSource.Any();
+
+        /// <summary>
+        /// The list's header view; none is set, so the list shows no header.
+        /// </summary>
+        public View HeaderStack { get; set; }
     }
 }

@@ -23,13 +23,13 @@ namespace SetApp.Pages.Extras
                 // Commits the pending filter before Close, so the new filter is already active
                 // when the dialog goes away.
                 HSDevice.Current.ProtocolReader.LogFilter.ApplyTempFilter();
-                Close();
+                Close(UiCloseResult.Ok);
             });
             mViewModel.CancelCommand = new Command(() =>
             {
                 // The pending filter is never applied here, so the active filter stays as it was.
                 // The cancel result lets the caller tell this close apart from Apply's.
-                Close(CloseResult_Cancel);
+                Close(UiCloseResult.Cancel);
             });
         }
     }

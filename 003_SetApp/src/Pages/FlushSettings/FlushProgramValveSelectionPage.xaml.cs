@@ -18,8 +18,8 @@ namespace SetApp.Pages.FlushSettings
             BindingContext = mViewModel = new FlushProgramValveSelectionPageViewModel(valveBitmask, flagsBitmask);
 
             // Tapping the dimmed area outside the card cancels the same way as the Cancel button.
-            mViewModel.ClosePopupCommand = new Command(() => { Close(Result.Cancel); });
-            mViewModel.CancelCommand = new Command(() => { Close(Result.Cancel); });
+            mViewModel.ClosePopupCommand = new Command(() => { Close(UiCloseResult.Cancel); });
+            mViewModel.CancelCommand = new Command(() => { Close(UiCloseResult.Cancel); });
             mViewModel.FinishCommand = new Command(() => { SaveAndClose(); });
 
             // Both checkboxes report to one handler, which tells them apart by CheckBoxId 0 and 1.
@@ -36,7 +36,7 @@ namespace SetApp.Pages.FlushSettings
 
         void SaveAndClose()
         {
-            Close(Result.OK, mViewModel.ValveBitmask);
+            Close(UiCloseResult.Ok, mViewModel.ValveBitmask);
         }
     }
 }

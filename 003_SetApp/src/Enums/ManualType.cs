@@ -1,0 +1,8 @@
+namespace SetApp.Enums
+{
+    public enum ManualType
+    {
+        Installation,
+        Maintenance
+    }
+}

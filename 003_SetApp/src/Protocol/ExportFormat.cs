@@ -1,0 +1,4 @@
+namespace SetApp.Protocol
+{
+    public enum ExportFormat { Csv, Pdf }
+}
