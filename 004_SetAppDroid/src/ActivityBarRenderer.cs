@@ -4,6 +4,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ProgressBarRenderer = Xamarin.Forms.Platform.Android.ProgressBarRenderer;
 
+[assembly: ExportRenderer(typeof(SetApp.Pages.ActivityBar), typeof(SetApp.Droid.ActivityBarRenderer))]
+
 namespace SetApp.Droid
 {
     /// <summary>

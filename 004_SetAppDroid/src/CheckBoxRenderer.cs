@@ -6,6 +6,8 @@ using Xamarin.Forms.Platform.Android;
 using AWidgetCheckBox = Android.Widget.CheckBox;
 using XFCheckBox = SetApp.Controls.CheckBox;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(XFCheckBox), typeof(SetApp.Droid.CheckBoxRenderer))]
+
 namespace SetApp.Droid
 {
     /// <summary>

@@ -7,6 +7,8 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 
+[assembly: ExportRenderer(typeof(SetApp.Controls.CustomEntry), typeof(SetApp.Droid.CustomEntryRenderer))]
+
 namespace SetApp.Droid
 {
     /// <summary>

@@ -5,6 +5,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AWebView = Android.Webkit.WebView;
 
+[assembly: ExportRenderer(typeof(SetApp.Controls.CustomWebView), typeof(SetApp.Droid.CustomWebViewRenderer))]
+
 namespace SetApp.Droid
 {
     /// <summary>

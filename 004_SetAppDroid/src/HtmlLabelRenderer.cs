@@ -11,7 +11,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using APlatform = Android.OS.Build;
 using AColor = Android.Graphics.Color;
-[assembly: ExportRenderer(typeof(Label), typeof(SetApp.Droid.HtmlLabelRenderer))]
+[assembly: ExportRenderer(typeof(HtmlLabel), typeof(SetApp.Droid.HtmlLabelRenderer))]
 
 namespace SetApp.Droid
 {

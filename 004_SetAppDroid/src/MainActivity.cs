@@ -1,6 +1,7 @@
 using Android.App;
 using Android.OS;
 using PdfSharp.Fonts;
+using SetApp.Common;
 using SetApp.Controls;
 using SetApp.HS2BTLib;
 using SetApp.Services;
@@ -22,6 +23,7 @@ namespace SetApp.Droid
             Instance = this;
             base.OnCreate(savedInstanceState);
 
+            Plugin.CurrentActivity.CrossCurrentActivity.Current.Init(this, savedInstanceState);
             Xamarin.Essentials.Platform.Init(this, savedInstanceState);
             Rg.Plugins.Popup.Popup.Init(this);
             global::Xamarin.Forms.Forms.Init(this, savedInstanceState);

@@ -12,7 +12,7 @@ using ATextView = Android.Widget.TextView;
 using AWidgetLabel = Android.Widget.TextView;
 using Xamarin.Forms.Internals;
 using Android.Graphics;
-[assembly: ExportRenderer(typeof(Label), typeof(SetApp.Droid.MaterialIconRenderer))]
+[assembly: ExportRenderer(typeof(MaterialIcon), typeof(SetApp.Droid.MaterialIconRenderer))]
 
 namespace SetApp.Droid
 {

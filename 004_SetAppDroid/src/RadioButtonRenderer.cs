@@ -9,6 +9,8 @@ using Xamarin.Forms.Platform.Android;
 using AWidgetRadioButton = Android.Widget.RadioButton;
 using XFRadioButton = SetApp.Controls.RadioButton;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(XFRadioButton), typeof(SetApp.Droid.RadioButtonRenderer))]
+
 namespace SetApp.Droid
 {
     /// <summary>
