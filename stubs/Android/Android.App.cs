@@ -25,6 +25,9 @@ namespace Android.App
 		{
 		}
 
+		/// <summary>What the system does to create the activity: it calls OnCreate.</summary>
+		public void PerformCreate (Android.OS.Bundle savedInstanceState) => OnCreate (savedInstanceState);
+
 		/// <summary>Finishes this activity and those below it in the task: the run on the text screen ends.</summary>
 		public void FinishAffinity ()
 		{
