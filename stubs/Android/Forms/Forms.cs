@@ -2,9 +2,11 @@
 // Forms.Init installs the platform services (UI thread, timers, sizes, resources) that
 // Xamarin.Forms needs to run an Application without a real device.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -19,18 +21,17 @@ namespace Xamarin.Forms
 		/// <summary>The activity given to Init.</summary>
 		public static global::Android.Content.Context Context { get; private set; }
 
-		public static bool IsInitialized { get; private set; }
-
 		/// <summary>The calling thread becomes the UI thread, as OnCreate runs on Android's main thread.</summary>
 		public static void Init (global::Android.Content.Context activity, global::Android.OS.Bundle bundle)
 		{
 			Context = activity;
-			UiLoop.Current = new UiLoop ();
+			if (UiLoop.Current?.IsUiThread != true)
+				UiLoop.Current = new UiLoop ();
 			Device.PlatformServices = new HeadlessPlatformServices ();
 			Device.Info = new HeadlessDeviceInfo ();
 			Device.SetIdiom (TargetIdiom.Phone);
 			DependencyService.Register<ISystemResourcesProvider, HeadlessSystemResources> ();
-			IsInitialized = true;
+			DependencyService.Register<IDeserializer, PropertyStore> ();
 		}
 
 		sealed class HeadlessPlatformServices : IPlatformServices
@@ -135,11 +136,36 @@ namespace Xamarin.Forms
 			}
 		}
 
-		/// <summary>The app's isolated store: a folder under the user's local application data.</summary>
+		/// <summary>The app's private files: a folder under the user's local application data.</summary>
+		static readonly string root = Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.LocalApplicationData, System.Environment.SpecialFolderOption.Create), "IsolatedStorage");
+
+		/// <summary>Keeps Application.Properties in the app's private files between runs.</summary>
+		sealed class PropertyStore : IDeserializer
+		{
+			static readonly string file = Path.Combine (root, "PropertyStore.forms");
+
+			static readonly DataContractSerializer serializer = new DataContractSerializer (typeof (Dictionary<string, object>));
+
+			public Task<IDictionary<string, object>> DeserializePropertiesAsync ()
+			{
+				if (!File.Exists (file))
+					return Task.FromResult<IDictionary<string, object>> (null);
+				using var stream = File.OpenRead (file);
+				return Task.FromResult<IDictionary<string, object>> ((Dictionary<string, object>) serializer.ReadObject (stream));
+			}
+
+			public Task SerializePropertiesAsync (IDictionary<string, object> properties)
+			{
+				Directory.CreateDirectory (root);
+				using (var stream = File.Create (file))
+					serializer.WriteObject (stream, new Dictionary<string, object> (properties));
+				return Task.CompletedTask;
+			}
+		}
+
+		/// <summary>The app's isolated store, in its private files.</summary>
 		sealed class FolderStore : IIsolatedStorageFile
 		{
-			static readonly string root = Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.LocalApplicationData), "IsolatedStorage");
-
 			static string Full (string path) => Path.Combine (root, path);
 
 			public Task CreateDirectoryAsync (string path) => Task.FromResult (Directory.CreateDirectory (Full (path)));

@@ -5,6 +5,16 @@ namespace Xamarin.Forms.Platform.Android
 	public class FormsAppCompatActivity : global::Android.App.Activity
 	{
 		/// <summary>
+		/// Android creates an activity on the main thread, whose message loop already runs; so the
+		/// creating thread gets the UI loop (and its SynchronizationContext) here, before OnCreate.
+		/// </summary>
+		public FormsAppCompatActivity ()
+		{
+			if (UiLoop.Current?.IsUiThread != true)
+				UiLoop.Current = new UiLoop ();
+		}
+
+		/// <summary>
 		/// Makes the application current and puts it on the text screen; it is started (OnStart)
 		/// from the UI loop once OnCreate has returned, as Android starts an activity after creating it.
 		/// </summary>

@@ -90,7 +90,7 @@ namespace Xamarin.Forms.Platform.Android
 				break;
 			case EditText edit:
 				var password = edit.TransformationMethod is PasswordTransformationMethod || (edit.InputType & InputTypes.TextVariationPassword) != 0;
-				var text = string.IsNullOrEmpty (edit.Text) ? $"({edit.Hint})" : password ? new string ('*', edit.Text.Length) : edit.Text;
+				var text = string.IsNullOrEmpty (edit.Text) ? (string.IsNullOrEmpty (edit.Hint) ? "" : $"({edit.Hint})") : password ? new string ('*', edit.Text.Length) : edit.Text;
 				lines.Add (Numbered ($"{{{text}}}", null, typed => {
 					var max = edit.Filters?.OfType<InputFilterLengthFilter> ().Select (f => f.Max).DefaultIfEmpty (int.MaxValue).Min () ?? int.MaxValue;
 					edit.Text = typed.Length > max ? typed.Substring (0, max) : typed;

@@ -61,7 +61,7 @@ namespace Xamarin.Forms.Platform.Android
 
 		static void Refuse () => throw new InvalidOperationException ("that is disabled");
 
-		static string Plain (string text) => Regex.Replace (Regex.Replace (text, @"#\d+ ", ""), @"[\[\]{}]", "").Trim ();
+		static string Plain (string text) => Regex.Replace (Regex.Replace (text, @"#\d+ |[\[\]{}]", ""), @"\s+", " ").Trim ();
 
 		void RenderPage (Page page, string kind, List<string> lines)
 		{
@@ -85,13 +85,16 @@ namespace Xamarin.Forms.Platform.Android
 					leaf = navigation.CurrentPage;
 				} else if (leaf is TabbedPage tabbed) {
 					foreach (var child in tabbed.Children)
-						tabs.Add (Numbered ($"[{child.Title}]" + (child == tabbed.CurrentPage ? "*" : ""), () => tabbed.CurrentPage = child));
+						tabs.Add (Numbered ($"[{(string.IsNullOrEmpty (child.Title) ? System.IO.Path.GetFileNameWithoutExtension (Source (child.IconImageSource)) : child.Title)}]" + (child == tabbed.CurrentPage ? "*" : ""), () => tabbed.CurrentPage = child));
 					leaf = tabbed.CurrentPage;
 				} else {
 					break;
 				}
 			}
-			lines.Add ("== " + (kind == null ? "" : kind + ": ") + string.Join (" / ", titles) + (busy ? " (busy)" : "") + " ==");
+			var outside = kind == "popup" ? page.GetType ().GetMethod ("SendBackgroundClick", System.Type.EmptyTypes) : null;
+			if (outside != null)
+				bar.Add (Numbered ("[outside]", () => outside.Invoke (page, null)));
+			lines.Add ("== " + (kind == null ? "" : kind + (titles.Count > 0 ? ": " : "")) + string.Join (" / ", titles) + (busy ? " (busy)" : "") + " ==");
 			if (bar.Count > 0)
 				lines.Add (string.Join ("  ", bar));
 			if (tabs.Count > 0)
@@ -133,10 +136,10 @@ namespace Xamarin.Forms.Platform.Android
 			case null:
 				break;
 			case Button button:
-				lines.Add (Numbered ($"[{OneLine (button.Text)}]", ((IButtonController) button).SendClicked, enabled: button.IsEnabled));
+				lines.Add (Numbered ($"[{OneLine (button.Text)}]", () => Press (button), enabled: button.IsEnabled));
 				break;
 			case ImageButton imageButton:
-				lines.Add (Numbered ($"[{Source (imageButton.Source)}]", ((IButtonController) imageButton).SendClicked, enabled: imageButton.IsEnabled));
+				lines.Add (Numbered ($"[{Source (imageButton.Source)}]", () => Press (imageButton), enabled: imageButton.IsEnabled));
 				break;
 			case InputView input:
 				lines.Add (InputLine (input));
@@ -187,16 +190,11 @@ namespace Xamarin.Forms.Platform.Android
 				lines.AddRange (TableLines (table));
 				break;
 			case StackLayout stack when stack.Orientation == StackOrientation.Horizontal:
-				var row = string.Join ("  ", stack.Children.Select (Inline).Where (s => s.Length > 0));
-				if (row.Length > 0)
-					lines.Add (row);
+				lines.AddRange (Side (stack.Children));
 				break;
 			case Grid grid:
-				foreach (var cells in grid.Children.GroupBy (Grid.GetRow).OrderBy (g => g.Key)) {
-					var text = string.Join ("  ", cells.OrderBy (Grid.GetColumn).Select (Inline).Where (s => s.Length > 0));
-					if (text.Length > 0)
-						lines.Add (text);
-				}
+				foreach (var row in grid.Children.GroupBy (Grid.GetRow).OrderBy (g => g.Key))
+					lines.AddRange (Side (row.OrderBy (Grid.GetColumn)));
 				break;
 			case View view when IsCheckable (view, out var checkedProperty):
 				var isChecked = (bool) checkedProperty.GetValue (view);
@@ -211,6 +209,21 @@ namespace Xamarin.Forms.Platform.Android
 				break;
 			}
 			return lines;
+		}
+
+		/// <summary>Views side by side: on one line when each takes one line, else one after the other.</summary>
+		List<string> Side (IEnumerable<View> views)
+		{
+			var parts = views.Select (Lines).Where (l => l.Count > 0).ToList ();
+			return parts.All (l => l.Count == 1) && parts.Count > 1 ? new List<string> { string.Join ("  ", parts.Select (l => l [0])) } : parts.SelectMany (l => l).ToList ();
+		}
+
+		/// <summary>A finger on a button: pressed, released, clicked.</summary>
+		static void Press (IButtonController button)
+		{
+			button.SendPressed ();
+			button.SendReleased ();
+			button.SendClicked ();
 		}
 
 		/// <summary>A view of the app's own with a settable bool Checked (its check boxes and radio buttons).</summary>
@@ -228,7 +241,7 @@ namespace Xamarin.Forms.Platform.Android
 				SearchBar search => search.Text,
 				_ => null,
 			};
-			var shown = string.IsNullOrEmpty (text) ? $"({input.Placeholder})" : OneLine (text);
+			var shown = string.IsNullOrEmpty (text) ? (string.IsNullOrEmpty (input.Placeholder) ? "" : $"({input.Placeholder})") : OneLine (text);
 			return Numbered ($"{{{shown}}}", () => input.Focus (), typed => Type (input, typed), input.IsEnabled && !input.IsReadOnly);
 		}
 
@@ -359,7 +372,7 @@ namespace Xamarin.Forms.Platform.Android
 				}
 			}
 			lines.AddRange (HeaderLines (list.FooterElement, list.Footer));
-			return lines;
+			return lines.Where (l => l != null);
 		}
 
 		List<string> HeaderLines (Element element, object value) =>
@@ -378,7 +391,7 @@ namespace Xamarin.Forms.Platform.Android
 					lines.Add (Row (model.GetCell (s, r), () => model.RowSelected (section, row)));
 				}
 			}
-			return lines;
+			return lines.Where (l => l != null);
 		}
 
 		/// <summary>A list or table row on one line, numbered for a tap on the row; things inside get their own numbers.</summary>
@@ -390,6 +403,11 @@ namespace Xamarin.Forms.Platform.Android
 			}
 			var item = Add (cell.IsEnabled ? tap : Refuse);
 			var text = CellText (cell);
+			if (text.Length == 0 && item.Number == items.Count) {
+				// A row showing nothing (a separator) is left out.
+				items.Remove (item);
+				return null;
+			}
 			item.Name = Plain (text);
 			return $"#{item.Number} {text}" + (cell.IsEnabled ? "" : " (disabled)");
 		}

@@ -9,7 +9,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms.Internals;
@@ -59,8 +58,10 @@ namespace Xamarin.Forms.Platform.Android
 		/// <summary>Closes the top popup (back on a popup that does not handle back itself).</summary>
 		public static Func<Task> PopPopup { get; set; } = () => RgPopups ()?.Pop ();
 
-		/// <summary>Where Run prints the screen and notes.</summary>
-		public static TextWriter Out { get; set; } = Console.Out;
+		static TextWriter output;
+
+		/// <summary>Where Run prints the screen and notes; the console unless set.</summary>
+		public static TextWriter Out { get => output ?? Console.Out; set => output = value; }
 
 		/// <summary>Everything noted so far (links opened, activities started, errors), oldest first.</summary>
 		public static List<string> Notes { get; } = new List<string> ();
@@ -97,12 +98,14 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		/// <summary>
-		/// Runs one command on the UI thread (the caller's, which must be the thread that called
-		/// Forms.Init), waits until the app is idle and returns the screen. A command that cannot be
+		/// Runs one command on the UI thread (the caller's, which must be the thread that created
+		/// the activity), waits until the app is idle and returns the screen. A command that cannot be
 		/// done throws InvalidOperationException.
 		/// </summary>
 		public string Execute (string command)
 		{
+			if (!loop.IsUiThread)
+				throw new InvalidOperationException ("Execute must be called on the thread that created the activity");
 			if (items.Count == 0)
 				Render ();
 			Do (command);
@@ -118,7 +121,7 @@ namespace Xamarin.Forms.Platform.Android
 		public void Run (TextReader input)
 		{
 			if (!loop.IsUiThread)
-				throw new InvalidOperationException ("Run must be called on the thread that called Forms.Init");
+				throw new InvalidOperationException ("Run must be called on the thread that created the activity");
 			var commands = new ConcurrentQueue<string> ();
 			var ended = false;
 			var reader = new Thread (() => {
@@ -138,15 +141,18 @@ namespace Xamarin.Forms.Platform.Android
 			var sincePrint = System.Diagnostics.Stopwatch.StartNew ();
 			while (!Finished) {
 				loop.RunOne (TimeSpan.FromMilliseconds (50));
-				// While the app keeps busy (e.g. an upload's progress), changes show once a second
-				// and the next command is taken after two seconds.
+				// Besides after each command, the screen is printed when something new comes on
+				// top or things to tap come or go (not for each changed value: an empty line
+				// reprints). While the app keeps busy, that is checked once a second and the next
+				// command is taken after two seconds.
 				var quiet = loop.QuietFor >= SettleTime.TotalMilliseconds;
 				if ((mustPrint && quiet) || (seen != loop.WorkDone && (quiet || sincePrint.ElapsedMilliseconds >= 1000))) {
 					seen = loop.WorkDone;
 					var screen = Render ();
-					if (mustPrint || screen != printed)
+					var shape = screen.Split ('\n') [0] + "|" + items.Count;
+					if (mustPrint || shape != printed)
 						Out.WriteLine (screen + "\n");
-					printed = screen;
+					printed = shape;
 					mustPrint = false;
 					sincePrint.Restart ();
 				}
@@ -224,9 +230,13 @@ namespace Xamarin.Forms.Platform.Android
 			}
 			if (number || what.Length == 0)
 				throw new InvalidOperationException ("give the number (#n) of a thing on the screen");
-			return items.FirstOrDefault (i => string.Equals (i.Name, what, StringComparison.OrdinalIgnoreCase))
+			var found = items.FirstOrDefault (i => string.Equals (i.Name, what, StringComparison.OrdinalIgnoreCase))
 				?? items.FirstOrDefault (i => i.Name.IndexOf (what, StringComparison.OrdinalIgnoreCase) >= 0)
 				?? throw new InvalidOperationException ($"nothing called \"{what}\" on the screen");
+			// A finger on a row whose content is tappable as a whole touches that content, the innermost.
+			while (found.Number < items.Count && items [found.Number].Name == found.Name)
+				found = items [found.Number];
+			return found;
 		}
 
 		void Back ()
@@ -281,7 +291,11 @@ namespace Xamarin.Forms.Platform.Android
 		IReadOnlyList<Page> Popups () => PopupStack?.Invoke () ?? Array.Empty<Page> ();
 
 		/// <summary>The Rg.Plugins.Popup stand-in's navigation, found by name so neither project references the other.</summary>
-		static (IReadOnlyList<Page> Stack, Func<Task> Pop)? RgPopups ()
+		static (IReadOnlyList<Page> Stack, Func<Task> Pop)? RgPopups () => rgPopups ??= FindRgPopups ();
+
+		static (IReadOnlyList<Page> Stack, Func<Task> Pop)? rgPopups;
+
+		static (IReadOnlyList<Page> Stack, Func<Task> Pop)? FindRgPopups ()
 		{
 			var type = AppDomain.CurrentDomain.GetAssemblies ()
 				.Select (a => a.GetType ("Rg.Plugins.Popup.Services.PopupNavigation"))
