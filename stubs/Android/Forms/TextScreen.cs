@@ -230,6 +230,8 @@ namespace Xamarin.Forms.Platform.Android
 			}
 			if (number || what.Length == 0)
 				throw new InvalidOperationException ("give the number (#n) of a thing on the screen");
+			// Names are kept plain (no brackets), so "[menu]" finds what shows as "#1 [menu]".
+			what = Plain (what);
 			var found = items.FirstOrDefault (i => string.Equals (i.Name, what, StringComparison.OrdinalIgnoreCase))
 				?? items.FirstOrDefault (i => i.Name.IndexOf (what, StringComparison.OrdinalIgnoreCase) >= 0)
 				?? throw new InvalidOperationException ($"nothing called \"{what}\" on the screen");
@@ -366,6 +368,10 @@ namespace Xamarin.Forms.Platform.Android
 						// What a page's renderer does: alerts asked for before it was shown come now.
 						page.IsPlatformEnabled = true;
 						page.SendAppearing ();
+						// Laid out at once, as on Android: list rows get their cells before any reply comes.
+						foreach (var rows in page.Descendants ().OfType<ITemplatedItemsView<Cell>> ())
+							for (var i = 0; i < rows.TemplatedItems.Count; i++)
+								_ = rows.TemplatedItems [i];
 					}
 				}
 			} finally {
