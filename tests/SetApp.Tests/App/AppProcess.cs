@@ -24,6 +24,8 @@ namespace SetApp.Tests.App
                 WorkingDirectory = AppContext.BaseDirectory,
             };
             start.Environment["HOME"] = Home;
+            // Dates show in the C locale's format, as the tests expect them.
+            start.Environment["LC_ALL"] = "C.UTF-8";
             mProcess = new Process { StartInfo = start };
             mProcess.OutputDataReceived += (s, e) => { lock (mOutput) mOutput.AppendLine(e.Data); };
             mProcess.ErrorDataReceived += (s, e) => { lock (mOutput) mOutput.AppendLine(e.Data); };
