@@ -19,7 +19,7 @@ namespace Android.Widget
 
 	public class TextView : View
 	{
-		string text;
+		string text = "";
 		Java.Lang.ICharSequence textFormatted;
 
 		public TextView (Context context) : base (context)

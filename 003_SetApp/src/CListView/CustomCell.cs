@@ -115,8 +115,9 @@ namespace SetApp.CListView
             : RightValueProperty;
 
         /// <summary>
-        /// A value of the kind already shown updates that control, as does plain text for an entry;
-        /// any other value replaces it, and null removes it.
+        /// A value of the kind already shown updates that control, as does plain text for an entry
+        /// or an icon (a tapped icon writes back its glyph); any other value replaces it, and null
+        /// removes it.
         /// </summary>
         private void ShowValue(Position pos, string value)
         {
@@ -125,6 +126,12 @@ namespace SetApp.CListView
 
             if (mControls.TryGetValue(pos, out var shown))
             {
+                if (value != null && kind.Length == 0 && shown.Control is Controls.MaterialIcon icon)
+                {
+                    icon.Text = value;
+                    return;
+                }
+
                 if (value != null && (shown.Kind == kind || kind.Length == 0 && shown.Control is Controls.CustomEntry))
                 {
                     value.SetControlValue(stack, pos);

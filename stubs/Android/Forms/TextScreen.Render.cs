@@ -117,6 +117,7 @@ namespace Xamarin.Forms.Platform.Android
 				if (taps.Count > 0) {
 					var item = Add (view.IsEnabled ? () => taps.ForEach (t => t.SendTapped (view)) : (Action) Refuse);
 					var inner = Own (view);
+					item.Holds = items.Count > item.Number;
 					if (inner.Count == 0)
 						inner.Add (view is Image image ? $"[{Source (image.Source)}]" : view is Label ? "[icon]" : "[ ]");
 					item.Name = Plain (string.Join (" ", inner));

@@ -232,8 +232,9 @@ namespace Xamarin.Forms.Platform.Android
 				throw new InvalidOperationException ("give the number (#n) of a thing on the screen");
 			// Names are kept plain (no brackets), so "[menu]" finds what shows as "#1 [menu]".
 			what = Plain (what);
+			// Part of a name: what holds numbered things (a frame around radio buttons) comes after them.
 			var found = items.FirstOrDefault (i => string.Equals (i.Name, what, StringComparison.OrdinalIgnoreCase))
-				?? items.FirstOrDefault (i => i.Name.IndexOf (what, StringComparison.OrdinalIgnoreCase) >= 0)
+				?? items.OrderBy (i => i.Holds).FirstOrDefault (i => i.Name.IndexOf (what, StringComparison.OrdinalIgnoreCase) >= 0)
 				?? throw new InvalidOperationException ($"nothing called \"{what}\" on the screen");
 			// A finger on a row whose content is tappable as a whole touches that content, the innermost.
 			while (found.Number < items.Count && items [found.Number].Name == found.Name)
@@ -405,6 +406,7 @@ namespace Xamarin.Forms.Platform.Android
 			public string Name = "";
 			public Action Tap;
 			public Action<string> Type;
+			public bool Holds;
 		}
 	}
 }

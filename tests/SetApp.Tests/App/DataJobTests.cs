@@ -1,6 +1,7 @@
 // J10 device logs with CSV export, A3 PDF export, J11 firmware update (and its cancel), J12/J13
-// settings saved and loaded again: through the program's own start, on the stand-in's HS2 Kitchen
-// (password 1234, firmware 7.2/1000, logs of 31 May and 1 June 2024).
+// settings saved, offered, loaded again and deleted: through the program's own start, on the
+// stand-in's HS2 Kitchen (password 1234, firmware 7.2/1000, logs of 31 May and 1 June 2024) and
+// HS2 Basement (not configured).
 using System.Text.RegularExpressions;
 using PdfSharp.Pdf.IO;
 using Xunit;
@@ -48,7 +49,7 @@ namespace SetApp.Tests.App
             string export = app.Do("tap Export", "Flush log");
             app.Do($"type {DateField(export)} 2024-01-01");
             app.Do("tap Flush log");
-            app.Do("tap ( ) PDF (document)", "(o) PDF");
+            app.Do("tap PDF (document)", "(o) PDF");
             app.Do("tap Continue", ".pdf");
 
             string path = Regex.Match(app.Recent, @"Share file \(application/pdf\): (.+)").Groups[1].Value.Trim();
@@ -84,7 +85,27 @@ namespace SetApp.Tests.App
         }
 
         [Fact]
-        public void SavedSettingsAreListedAndLoadingThemBringsBackAChangedMode()
+        public void SettingsSavedOnAnUnconfiguredDeviceAreListedAndOfferedOnItsNextConnect()
+        {
+            using var app = new AppProcess();
+            app.ConnectTo("HS2 Basement", "not configured yet");
+            app.Do("tap Cancel", "Overview");
+            app.Do("tap [menu]", "Extras");
+            app.Do("tap Extras", "Factory settings");
+            app.Do("tap Save settings", "(Description)");
+            app.Do("type #1 Cellar");
+            app.Do("type #2 One mode");
+            app.Do("tap Save settings", "All Save Data collected!");
+            app.Do("tap Load settings", "Name: Cellar  Description: One mode");
+            app.Do("tap [menu]", "Disconnect");
+            app.Do("tap Disconnect", "[Cancel]");
+            app.Do("tap Disconnect", "Select device");
+            app.Do("wait 3");
+            Assert.Contains("Saved settings exist for this device", app.Do("tap HS2 Basement", "Settings available", 40));
+        }
+
+        [Fact]
+        public void ASavedPresetLoadsBackAChangedModeAndIsDeletedAfterOneCancelledAsk()
         {
             using var app = AtExtras();
             app.Do("tap Save settings", "(Description)");
@@ -107,6 +128,10 @@ namespace SetApp.Tests.App
             app.Do("tap Continue", "Start writing settings");
             Shows(app, "The settings have been loaded into the device.", 30);
             app.Do("tap Continue", "Winter");
+            app.Do("tap icon", "Delete these saved settings?");
+            app.Do("tap Cancel", "Winter");
+            app.Do("tap icon", "Delete these saved settings?");
+            app.Do("tap Delete", "Load settings (disabled)");
             app.Do("tap menu", "Flush programs");
             Assert.Contains("(o)  Mode  Weekdays", app.Do("tap Flush programs", "Holidays"));
         }

@@ -1,5 +1,6 @@
-// J6 device settings, J7 flush programs, J8 valve test, J9 messages on the stand-in's HS2 Kitchen
-// (password 1234), then the branches they rest on: cancelling the save prompt or the password.
+// J6 device settings and password, J7 flush programs, J8 valve test, J9 messages on the stand-in's
+// HS2 Kitchen (password 1234), then the branches they rest on: cancelling the save prompt or the
+// password.
 using Xunit;
 
 namespace SetApp.Tests.App
@@ -17,6 +18,21 @@ namespace SetApp.Tests.App
             app.Do("tap Overview", "== Overview ==");
             app.Do("tap [menu]", "Device settings");
             Assert.Contains("{Pantry}", app.Do("tap Device settings", "{Pantry}"));
+        }
+
+        [Fact]
+        public void ANewPasswordTypedTwiceIsCommittedOnFinish()
+        {
+            using var app = Kitchen();
+            app.Do("tap [menu]", "Device settings");
+            app.Do("tap Device settings", "{HS2 Kitchen}");
+            app.Do("tap ic_lock_open", "Password protection");
+            app.Do("tap Password  *", "Change password");
+            Assert.Contains("[Continue] (disabled)", app.Do("type #1 4321", "{****}"));
+            app.Do("type #2 4321", "[Continue]\n");
+            app.Do("tap Continue", "Password required");
+            Unlock(app, "Finish");
+            Assert.Contains("Password changed", app.Do("tap Finish", "Configuration applied"));
         }
 
         [Fact]
