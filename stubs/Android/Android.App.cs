@@ -40,8 +40,6 @@ namespace Android.App
 	public sealed class ActivityAttribute : Attribute
 	{
 		public string Label { get; set; }
-		public string Icon { get; set; }
-		public string Theme { get; set; }
 		public bool MainLauncher { get; set; }
 	}
 
@@ -152,7 +150,6 @@ namespace Android.App
 
 	public enum ProgressDialogStyle
 	{
-		Spinner = 0,
 		Horizontal = 1,
 	}
 

@@ -15,7 +15,7 @@ namespace ApiServer
     {
         private static readonly Dictionary<string, string> ContentTypes = new(StringComparer.OrdinalIgnoreCase)
         {
-            [".txt"] = "text/plain", [".json"] = "application/json", [".svg"] = "image/svg+xml", [".pdf"] = "application/pdf"
+            [".txt"] = "text/plain", [".svg"] = "image/svg+xml"
         };
 
         private readonly HttpListener mListener = new();

@@ -64,7 +64,6 @@ namespace DeviceStub
 		public string Uuid { get; }
 		public int Rssi { get; }
 		internal StubBleWrapper Link { get; private set; }
-		public bool IsConnected => Link != null;
 
 		/// <summary>
 		/// The devices of devices.json beside this assembly, read on first use.
@@ -100,20 +99,6 @@ namespace DeviceStub
 			lock (this)
 				return mStore.TryGetValue(key, out var value) ? value : null;
 		}
-
-		public Dictionary<string, string> Records
-		{
-			get
-			{
-				lock (this)
-					return new Dictionary<string, string>(mStore);
-			}
-		}
-
-		/// <summary>
-		/// The link drops as if the device went out of range or lost power.
-		/// </summary>
-		public void LoseConnection() => Link?.Lost(0);
 
 		/// <summary>
 		/// A new connection starts locked, without staged settings.

@@ -145,8 +145,8 @@ namespace SetApp.Common
 
         private bool ReadFile()
         {
-            // The path is built from the lowercase code, for example FR gives "l10n/fr.json". All
-            // whitespace is removed before parsing.
+            // The path is built from the lowercase code, for example FR gives "l10n/fr.json". Line
+            // breaks and indentation are removed before parsing; the texts keep their spaces.
             string fileContent = SharedResources.GetText("l10n/" + langCode.ToString().ToLower() + ".json").RemoveWhitespace();
             if (fileContent == null || fileContent.Equals(""))
             {

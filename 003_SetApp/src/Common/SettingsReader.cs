@@ -107,26 +107,35 @@ namespace SetApp.Common
 				return;
 			}
 
-			// The done count is the total minus what remains. It is taken before the dequeue, so
-			// it shows the commands already answered.
-			if (alert != null)
-				Device.BeginInvokeOnMainThread(() => alert.Progress(maxProgress - commandsToCheck.Count, maxProgress));
-
-			if (HS2BTLib.HSBleApi.Current.UpdateManager.IsUpdateInProgress)
-			{
-				ProgressEventHandler?.Invoke(this, new ProgressEventArgs { CurrentProgress = maxProgress - commandsToCheck.Count, MaxProgress = maxProgress });
-			}
-
-			if (commandsToCheck.Count > 0)
-			{
-				Console.WriteLine("Get next command (" + commandsToCheck.Peek()?.ToString() + ") ... ");
-				HSCommandQueue.Current.Enqueue(commandsToCheck.Dequeue());
-			}
-			else
+			if (!SendNext(commandsToCheck, maxProgress, alert, e => ProgressEventHandler?.Invoke(this, e)))
 			{
 				alert?.Hide();
 				ReadingDone();
 			}
+		}
+
+		/// <summary>
+		/// Shows the progress in the dialog or, during a firmware update, through progress, then
+		/// hands the next command to HSCommandQueue; false when none is left. Also used by
+		/// SettingsWriter.
+		/// </summary>
+		internal static bool SendNext(Queue<HSCommand> commands, int maxProgress, CustomAlert alert, Action<ProgressEventArgs> progress)
+		{
+			// The done count is the total minus what remains. It is taken before the dequeue, so
+			// it shows the commands already answered.
+			if (alert != null)
+				Device.BeginInvokeOnMainThread(() => alert.Progress(maxProgress - commands.Count, maxProgress));
+
+			if (HS2BTLib.HSBleApi.Current.UpdateManager.IsUpdateInProgress)
+			{
+				progress(new ProgressEventArgs { CurrentProgress = maxProgress - commands.Count, MaxProgress = maxProgress });
+			}
+
+			if (commands.Count == 0)
+				return false;
+			Console.WriteLine("Get next command (" + commands.Peek()?.ToString() + ") ... ");
+			HSCommandQueue.Current.Enqueue(commands.Dequeue());
+			return true;
 		}
 
 		void ReadingDone()

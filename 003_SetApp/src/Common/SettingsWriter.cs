@@ -128,20 +128,7 @@ namespace SetApp.Common
 				return;
 			}
 
-			if (alert != null)
-				Device.BeginInvokeOnMainThread(() => alert.Progress(maxProgress - commandsToSend.Count, maxProgress));
-
-			if (HS2BTLib.HSBleApi.Current.UpdateManager.IsUpdateInProgress)
-			{
-				ProgressEventHandler?.Invoke(this, new ProgressEventArgs { CurrentProgress = maxProgress - commandsToSend.Count, MaxProgress = maxProgress });
-			}
-
-			if (commandsToSend.Count > 0)
-			{
-				Console.WriteLine("Write next command (" + commandsToSend.Peek()?.ToString() + ") ... ");
-				HSCommandQueue.Current.Enqueue(commandsToSend.Dequeue());
-			}
-			else
+			if (!SettingsReader.SendNext(commandsToSend, maxProgress, alert, e => ProgressEventHandler?.Invoke(this, e)))
 			{
 				alert?.Hide();
 				Finish(!writeFailed);

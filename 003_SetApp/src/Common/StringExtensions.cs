@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Text.RegularExpressions;
 
 namespace SetApp.Common
@@ -27,42 +26,12 @@ namespace SetApp.Common
         }
 
         /// <summary>
-        /// Removes the whitespace outside of JSON string literals, so the formatting of a JSON
-        /// text goes and the texts inside quotes stay as they are. Null stays null.
+        /// Removes the line breaks and the indentation around them, so the formatting of a JSON
+        /// file goes and the spaces inside its texts stay. Null stays null.
         /// </summary>
         public static string RemoveWhitespace(this string value)
         {
-            if (value == null)
-                return null;
-
-            var result = new StringBuilder(value.Length);
-            bool inString = false;
-
-            for (int i = 0; i < value.Length; i++)
-            {
-                char c = value[i];
-
-                if (inString)
-                {
-                    result.Append(c);
-                    // An escaped character, such as \" inside a text, is copied with its backslash.
-                    if (c == '\\' && i + 1 < value.Length)
-                        result.Append(value[++i]);
-                    else if (c == '"')
-                        inString = false;
-                }
-                else if (c == '"')
-                {
-                    inString = true;
-                    result.Append(c);
-                }
-                else if (!char.IsWhiteSpace(c))
-                {
-                    result.Append(c);
-                }
-            }
-
-            return result.ToString();
+            return value == null ? null : Regex.Replace(value, @"\s*[\r\n]\s*", string.Empty);
         }
 
         /// <summary>

@@ -217,32 +217,22 @@ namespace SetApp.Common
             });
         }
 
-        private void VerifyBootloader()
-        {
-            var step = CurrentStep;
-            HSCommandQueue.Current.Enqueue(new HSCommand
-            {
-                Identifier = HSCommand.FctBSLVer,
-                DataReceived = response =>
-                {
-                    if (response == null)
-                    {
-                        StepFailed(step);
-                        return;
-                    }
-                    HSDevice.Current.BlVersionResponse = response;
-                    StepEnded(step, !BootloaderUpdateNeeded);
-                },
-                ErrorReceived = response => StepFailed(step)
-            });
-        }
+        private void VerifyBootloader() =>
+            Verify(HSCommand.FctBSLVer, response => HSDevice.Current.BlVersionResponse = response, () => !BootloaderUpdateNeeded);
 
-        private void VerifyFirmware()
+        private void VerifyFirmware() =>
+            Verify(HSCommand.Versions, response => HSDevice.Current.Version = string.Join(" ", response), () => !FirmwareUpdateNeeded);
+
+        /// <summary>
+        /// Reads the version back with the command and keeps it; the step succeeds when no update
+        /// is needed any more.
+        /// </summary>
+        private void Verify(string command, Action<List<string>> keep, Func<bool> upToDate)
         {
             var step = CurrentStep;
             HSCommandQueue.Current.Enqueue(new HSCommand
             {
-                Identifier = HSCommand.Versions,
+                Identifier = command,
                 DataReceived = response =>
                 {
                     if (response == null)
@@ -250,8 +240,8 @@ namespace SetApp.Common
                         StepFailed(step);
                         return;
                     }
-                    HSDevice.Current.Version = string.Join(" ", response);
-                    StepEnded(step, !FirmwareUpdateNeeded);
+                    keep(response);
+                    StepEnded(step, upToDate());
                 },
                 ErrorReceived = response => StepFailed(step)
             });

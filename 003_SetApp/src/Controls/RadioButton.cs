@@ -2,78 +2,30 @@ using Xamarin.Forms;
 
 namespace SetApp.Controls
 {
-    public class RadioButton : View
+    /// <summary>
+    /// A check box shown as a radio button: ButtonId names it in its group.
+    /// </summary>
+    public class RadioButton : CheckBox
     {
-        public static readonly BindableProperty CheckedProperty =
-            BindableProperty.Create("Checked", typeof(bool), typeof(RadioButton), false, BindingMode.TwoWay);
-
-        public static readonly BindableProperty TextProperty =
-            BindableProperty.Create("Text", typeof(string), typeof(RadioButton), null, BindingMode.TwoWay);
-
-        public static readonly BindableProperty TextColorProperty =
-            BindableProperty.Create("TextColor", typeof(Color), typeof(RadioButton), Color.Default, BindingMode.TwoWay);
-
-        public static readonly BindableProperty FontSizeProperty =
-            BindableProperty.Create("FontSize", typeof(double), typeof(RadioButton), 0.0, BindingMode.TwoWay);
-
-        public static readonly BindableProperty FontNameProperty =
-            BindableProperty.Create("FontName", typeof(string), typeof(RadioButton), null, BindingMode.TwoWay);
-
-        public static readonly BindableProperty ButtonIdProperty =
-            BindableProperty.Create("ButtonId", typeof(int), typeof(RadioButton), 0, BindingMode.TwoWay);
-
-        /// <summary>
-        /// Receives the new state after it has been stored, like CheckBox.CheckBoxCheckedChanged.
-        /// </summary>
-        public event System.EventHandler<EventArgs<bool>> CheckedChanged;
-
-        public bool Checked
+        public RadioButton()
         {
-            get { return (bool)GetValue(CheckedProperty); }
-            set
-            {
-                // Assigning the current value does nothing, so the handler runs once per real
-                // change.
-                if (value == (bool)GetValue(CheckedProperty))
-                    return;
-
-                SetValue(CheckedProperty, value);
-                CheckedChanged?.Invoke(this, new EventArgs<bool>(value));
-            }
-        }
-
-        public string Text
-        {
-            get { return (string)GetValue(TextProperty); }
-            set { SetValue(TextProperty, value); }
+            // The renderer keeps the platform's text colour for Color.Default.
+            TextColor = Color.Default;
         }
 
         /// <summary>
-        /// Lets XAML give a named size such as Small or Large as well as a plain number.
+        /// Receives the new state after it has been stored, as CheckBox.CheckBoxCheckedChanged.
         /// </summary>
-        [TypeConverter(typeof(FontSizeConverter))]
-        public double FontSize
+        public event System.EventHandler<EventArgs<bool>> CheckedChanged
         {
-            get { return (double)GetValue(FontSizeProperty); }
-            set { SetValue(FontSizeProperty, value); }
-        }
-
-        public string FontName
-        {
-            get { return (string)GetValue(FontNameProperty); }
-            set { SetValue(FontNameProperty, value); }
+            add { CheckBoxCheckedChanged += value; }
+            remove { CheckBoxCheckedChanged -= value; }
         }
 
         public int ButtonId
         {
-            get { return (int)GetValue(ButtonIdProperty); }
-            set { SetValue(ButtonIdProperty, value); }
-        }
-
-        public Color TextColor
-        {
-            get { return (Color)GetValue(TextColorProperty); }
-            set { SetValue(TextColorProperty, value); }
+            get { return CheckBoxId; }
+            set { CheckBoxId = value; }
         }
     }
 }

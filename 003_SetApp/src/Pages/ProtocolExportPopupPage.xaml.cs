@@ -23,8 +23,8 @@ namespace SetApp.Pages {
             InitializeComponent();
             mExportFormatButtons.Add(mPdfFormatButton);
             mExportFormatButtons.Add(mCsvFormatButton);
-            // Buttons are collected before the view model exists, so SetDefaultButtons can check
-            // CSV without reaching it.
+            // The view model is set before SetDefaultButtons, so the default CSV check reaches it
+            // as its FormatButtonId.
             BindingContext = mViewModel = new ProtocolExportPageViewModel(this, stack);
             SetDefaultButtons();
             Protocol.ProtocolExporter.PresentationSource = mContinueButton;
@@ -70,8 +70,8 @@ namespace SetApp.Pages {
                 b.Checked = b == radioButton;
             });
             
-            // The view model is still null while InitializeComponent and SetDefaultButtons run, so
-            // early changes only update the buttons.
+            // The view model is still null while InitializeComponent runs, so changes from there
+            // only update the buttons.
             if (!(mViewModel is null)) {
                 mViewModel.FormatButtonId = radioButton.ButtonId;
             }

@@ -98,22 +98,6 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		/// <summary>
-		/// Runs one command on the UI thread (the caller's, which must be the thread that created
-		/// the activity), waits until the app is idle and returns the screen. A command that cannot be
-		/// done throws InvalidOperationException.
-		/// </summary>
-		public string Execute (string command)
-		{
-			if (!loop.IsUiThread)
-				throw new InvalidOperationException ("Execute must be called on the thread that created the activity");
-			if (items.Count == 0)
-				Render ();
-			Do (command);
-			loop.Settle (SettleTime, TimeSpan.FromSeconds (5));
-			return Render ();
-		}
-
-		/// <summary>
 		/// Runs the UI loop on this thread, reading commands from input line by line and printing
 		/// the screen to Out after each command and whenever it changes, until quit, the end of the
 		/// input, or the app ends itself.

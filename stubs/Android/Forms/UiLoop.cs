@@ -158,15 +158,5 @@ namespace Xamarin.Forms.Platform.Android
 			while ((left = until - clock.ElapsedMilliseconds) > 0)
 				RunOne (TimeSpan.FromMilliseconds (left));
 		}
-
-		/// <summary>Pumps until no foreground work has run for quiet, or max has passed.</summary>
-		public void Settle (TimeSpan quiet, TimeSpan max)
-		{
-			var until = clock.ElapsedMilliseconds + (long) max.TotalMilliseconds;
-			Touch ();
-			long left;
-			while (QuietFor < quiet.TotalMilliseconds && (left = until - clock.ElapsedMilliseconds) > 0)
-				RunOne (TimeSpan.FromMilliseconds (Math.Min (left, quiet.TotalMilliseconds - QuietFor + 1)));
-		}
 	}
 }

@@ -1,6 +1,6 @@
-// J2 scan, J4 demo device, J5 overview, J14 factory reset, J15 disconnect (with A2, the Android
-// dialog's answer; A4's permission and location services are passed on every scan), then the
-// rules they rest on: which one-time prompt shows, and a dropped link.
+// J2 scan, J3 connect, J4 demo device, J5 overview, J14 factory reset, J15 disconnect (with A2,
+// the Android dialog's answer; A4's permission and location services are passed on every scan),
+// then the rules they rest on: which one-time prompt shows, and a dropped link.
 using Xunit;
 
 namespace SetApp.Tests.App

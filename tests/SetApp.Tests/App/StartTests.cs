@@ -1,4 +1,4 @@
-// A1 start, J1 choose language, J3 connect: through the program's own start.
+// A1 start and J1 choose language: through the program's own start.
 using Xunit;
 
 namespace SetApp.Tests.App
@@ -12,15 +12,6 @@ namespace SetApp.Tests.App
             app.WaitFor("Nederlands");
             string screen = app.Do("tap Deutsch", "HS2 Kitchen");
             Assert.Contains("Gerät", screen);
-        }
-
-        [Fact]
-        public void TappingAScannedDeviceConnectsAndShowsItsOverview()
-        {
-            using var app = new AppProcess();
-            app.ToDeviceList();
-            string screen = app.Do("tap HS2 Kitchen", "Overview", 40);
-            Assert.Contains("HS2 Kitchen", screen);
         }
     }
 }

@@ -260,10 +260,5 @@ namespace SetApp.Pages.Extras
         /// finishes.
         /// </summary>
         public bool NoEntriesVisible => !ItemsSource.Any();
-
-        /// <summary>
-        /// The list's header view; none is set, so the list shows no header.
-        /// </summary>
-        public View HeaderStack { get; set; }
     }
 }
