@@ -87,11 +87,7 @@ namespace SetApp.Tests.App
         [Fact]
         public void SettingsSavedOnAnUnconfiguredDeviceAreListedAndOfferedOnItsNextConnect()
         {
-            using var app = new AppProcess();
-            app.ConnectTo("HS2 Basement", "not configured yet");
-            app.Do("tap Cancel", "Overview");
-            app.Do("tap [menu]", "Extras");
-            app.Do("tap Extras", "Factory settings");
+            using var app = AtExtras("HS2 Basement", "not configured yet");
             app.Do("tap Save settings", "(Description)");
             app.Do("type #1 Cellar");
             app.Do("type #2 One mode");
@@ -136,11 +132,11 @@ namespace SetApp.Tests.App
             Assert.Contains("(o)  Mode  Weekdays", app.Do("tap Flush programs", "Holidays"));
         }
 
-        /// <summary>HS2 Kitchen connected, its update prompt declined, the Extras page open.</summary>
-        private static AppProcess AtExtras()
+        /// <summary>The device connected, its first prompt declined, the Extras page open.</summary>
+        private static AppProcess AtExtras(string device = "HS2 Kitchen", string prompt = "Update now")
         {
             var app = new AppProcess();
-            app.ConnectTo("HS2 Kitchen", "Update now");
+            app.ConnectTo(device, prompt);
             app.Do("tap Cancel", "Overview");
             app.Do("tap menu", "Extras");
             app.Do("tap Extras", "Factory settings");
