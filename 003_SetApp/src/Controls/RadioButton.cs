@@ -1,5 +1,3 @@
-using Xamarin.Forms;
-
 namespace SetApp.Controls
 {
     /// <summary>
@@ -7,12 +5,6 @@ namespace SetApp.Controls
     /// </summary>
     public class RadioButton : CheckBox
     {
-        public RadioButton()
-        {
-            // The renderer keeps the platform's text colour for Color.Default.
-            TextColor = Color.Default;
-        }
-
         /// <summary>
         /// Receives the new state after it has been stored, as CheckBox.CheckBoxCheckedChanged.
         /// </summary>
