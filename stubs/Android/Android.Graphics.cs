@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android (namespaces Android.Graphics, Android.Graphics.Drawables,
-// Android.Graphics.Fonts): colours, typefaces, and bitmaps and fonts read from this host's files.
+// Android.Graphics.Fonts): colours, typefaces, and bitmaps and fonts read from this host's files;
+// a created bitmap holds no pixels, as nothing here draws.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,6 +46,12 @@ namespace Android.Graphics
 			this.data = data;
 		}
 
+		public static Bitmap CreateBitmap (int width, int height, Config config) => new Bitmap (Array.Empty<byte> ());
+
+		public void EraseColor (int c)
+		{
+		}
+
 		/// <summary>Writes the image; the stored bytes are already PNG, so format and quality change nothing.</summary>
 		public bool Compress (CompressFormat format, int quality, Stream stream)
 		{
@@ -56,6 +63,19 @@ namespace Android.Graphics
 		{
 			public static CompressFormat Png { get; } = new CompressFormat ();
 		}
+
+		public sealed class Config : Java.Lang.Object
+		{
+			public static Config Argb8888 { get; } = new Config ();
+		}
+	}
+
+	public class Rect : Java.Lang.Object
+	{
+	}
+
+	public class Matrix : Java.Lang.Object
+	{
 	}
 }
 

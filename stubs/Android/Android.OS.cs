@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android (namespaces Android, Android.OS, Android.Locations, Android.Provider,
-// Android.Util): the platform facts 004 reads, answered for this host.
+// Android.Util): the platform facts 004 reads, answered for this host, and file descriptors.
 using System;
 
 namespace Android
@@ -39,6 +39,20 @@ namespace Android.OS
 
 	public sealed class Looper : Java.Lang.Object
 	{
+	}
+
+	[Flags]
+	public enum ParcelFileMode
+	{
+		ReadOnly = 0x10000000,
+	}
+
+	/// <summary>Keeps the path of the file it opens.</summary>
+	public class ParcelFileDescriptor : Java.Lang.Object
+	{
+		internal string Path { get; private set; }
+
+		public static ParcelFileDescriptor Open (Java.IO.File file, ParcelFileMode mode) => new ParcelFileDescriptor { Path = file.AbsolutePath };
 	}
 
 	public class Environment : Java.Lang.Object

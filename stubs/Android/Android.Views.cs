@@ -77,5 +77,9 @@ namespace Android.Webkit
 		public WebView (Context context) : base (context)
 		{
 		}
+
+		public void LoadDataWithBaseURL (string baseUrl, string data, string mimeType, string encoding, string historyUrl)
+		{
+		}
 	}
 }
