@@ -98,6 +98,14 @@ namespace SetApp.Tests.Library
             Assert.Equal(3, settings.Data.Meta.SettingsVersion);
             Assert.Equal(-85, (int)JObject.Parse(Encoding.UTF8.GetString(settings.Data.Data))["rssiThreshold"]);
             Assert.Equal(File.ReadAllBytes(Path.Combine(ApiServerFixture.DataDir, "files", FirmwareFile)), download.Data.Content);
+
+            // A download cancelled while its request runs reports Cancelled, once.
+            var cancel = new CancellationTokenSource();
+            var reports = new List<ErrorCode>();
+            service.DownloadItemAsync(firmware.Data.DataUrl, "zip", "target", cancel.Token, r => { lock (reports) reports.Add(r.ErrorCode); });
+            cancel.Cancel();
+            await Task.Delay(1000);
+            Assert.Equal(new[] { ErrorCode.Cancelled }, reports);
         }
 
         [Fact]

@@ -111,13 +111,10 @@ namespace Common.Core.Services.MobileAppsApi.Implementations
                     return;
                 }
 
-                // Cancellation reports Cancelled from the registration. The cancelled send then
-                // throws, and the catch reports again, so the callback can run twice.
+                // Cancellation reports Cancelled from the registration. The token cancels only
+                // this send, which then throws, and the catch does not report it again.
                 using (downloadCancellationTokenSource.Register(() =>
                 {
-                    // This cancels every pending request on the shared client, including other
-                    // settings or firmware calls.
-                    mHttpClient?.CancelPendingRequests();
                     downloadAction?.Invoke(BaseResponse(ErrorCode.Cancelled, "download cancelled"));
                 }))
                 {
@@ -145,6 +142,10 @@ namespace Common.Core.Services.MobileAppsApi.Implementations
                             return Task.CompletedTask;
                         }, downloadCancellationTokenSource);
                 }
+            }
+            catch (OperationCanceledException) when (downloadCancellationTokenSource.IsCancellationRequested)
+            {
+                // Already reported as Cancelled by the registration.
             }
             catch (Exception e)
             {
