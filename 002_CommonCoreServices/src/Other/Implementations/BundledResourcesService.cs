@@ -80,11 +80,11 @@ namespace Common.Core.Services.Other.Implementations
 
             using (Stream input = GetResourceFileAsStream(assembly, fromResourceName))
             {
-                // OpenWrite does not truncate. If the existing file is longer than the resource,
-                // its old tail bytes stay after the copied content.
+                // Create truncates an existing file, so no old bytes remain after the copied
+                // content.
                 using (
                     FileStream output =
-                        File.OpenWrite(Path.Combine(toAppDataFolderPath, resourceNameToUse)))
+                        File.Create(Path.Combine(toAppDataFolderPath, resourceNameToUse)))
                 {
                     await input.CopyToAsync(output);
                 }
