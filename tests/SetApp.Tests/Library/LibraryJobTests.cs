@@ -112,6 +112,8 @@ namespace SetApp.Tests.Library
         public async Task L3_SimpleDownload_WritesFileAndReportsProgress()
         {
             string target = TempFile();
+            // An older, longer file at the target is replaced whole, with no tail left over.
+            File.WriteAllBytes(target, new byte[20000]);
             var progress = new Collect();
 
             SimpleDownloadService.FileResponse file = await new SimpleDownloadService().FetchFileAsync<SimpleDownloadService.FileResponse>(

@@ -61,9 +61,9 @@ namespace Common.Core.Services.Other.Implementations
                             // negative and IsFinished stays false.
                             totalBytes = response.Content.Headers.ContentLength ?? -1L;
 
-                            // OpenWrite keeps any longer existing file's tail bytes beyond what is
-                            // written.
-                            using (var fileStream = File.OpenWrite(filePathToDownloadTo))
+                            // Create truncates any existing file, so no old tail bytes remain
+                            // beyond what is written.
+                            using (var fileStream = File.Create(filePathToDownloadTo))
                             {
                                 using (Stream remoteStream = await response.Content.ReadAsStreamAsync())
                                 {
