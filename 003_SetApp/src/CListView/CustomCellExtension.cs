@@ -290,11 +290,10 @@ namespace SetApp.CListView
                 return null;
             }
 
-            // value[2] and value[3] are read without a length check, so an icon code needs at
-            // least four '|' parts. A failed parse leaves size at 0, which the negative check
-            // below does not catch.
-            Double.TryParse(value[2], out Double size);
-            Int32.TryParse(value[3], out Int32 setFlashing);
+            // A missing part is parsed like an unparsable one. A failed parse leaves size at 0,
+            // which the negative check below does not catch.
+            Double.TryParse(value.Length > 2 ? value[2] : null, out Double size);
+            Int32.TryParse(value.Length > 3 ? value[3] : null, out Int32 setFlashing);
 
             if (size < 0)
             {
