@@ -67,7 +67,7 @@ namespace SetApp.CListView
         public Boolean FullCellSelection
         {
             get => _fullCellSelection;
-            set { _fullCellSelection = value; OnPropertyChanged("FullCellTab"); }
+            set { _fullCellSelection = value; OnPropertyChanged(nameof(FullCellSelection)); }
         }
 
         public Color TopColor { set { _topColor = value; OnPropertyChanged(nameof(TopColor)); } get => _topColor; }
