@@ -195,9 +195,12 @@ namespace SetApp.Common
 
         public async void Save()
         {            
-            // Properties is emptied before the four sections are written back. Any other key
-            // stored there, including ones added through Set, is gone after the next Save.
-            _application.Properties.Clear();
+            // The four section keys are removed before the sections are written back. Any other key
+            // stored there, including ones added through Set, is kept.
+            _application.Properties.Remove(keyAppSettings);
+            _application.Properties.Remove(keyHSSettings);
+            _application.Properties.Remove(keyFirmwareSettings);
+            _application.Properties.Remove(keySimulationSettings);
 
             if(appSettings != null)
             {
