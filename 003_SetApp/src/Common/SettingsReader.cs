@@ -198,10 +198,11 @@ namespace SetApp.Common
 			// Mode 0 is always read. The "0" put in front of the reply names the mode in the saved
 			// line.
 			var mode1 = new HSCommand { Identifier = "33", Parameter = HSCommand.GetParameterZero(), DataReceived = (res) => {
+				if (res == null) { AddSettings("33", null); return; }
 				var list = new List<string> { "0" };
 				list.AddRange(res);
 				AddSettings("33", list);
-			} };
+			}, ErrorReceived = (res) => { SendNextCmd(); } };
 			commandsToCheck.Enqueue(mode1);
 
 			// A second mode is read only when the last value of the 32 reply is "1".
@@ -212,10 +213,12 @@ namespace SetApp.Common
 					Identifier = "33",
 					Parameter = HSCommand.GetParameterOne(),
 					DataReceived = (res) => {
+						if (res == null) { AddSettings("33", null); return; }
 						var list = new List<string> { "1" };
 						list.AddRange(res);
 						AddSettings("33", list);
-					}
+					},
+					ErrorReceived = (res) => { SendNextCmd(); }
 				};
 				commandsToCheck.Enqueue(mode2);
 			}
@@ -243,7 +246,8 @@ namespace SetApp.Common
 					{
 						Identifier = "31",
 						Parameter = HSCommand.GetParameter(i),
-						DataReceived = (res) => { AddSettings("31", res, "0"); }
+						DataReceived = (res) => { AddSettings("31", res, "0"); },
+						ErrorReceived = (res) => { SendNextCmd(); }
 					};
 					commandsToCheck.Enqueue(prgCmd);
 				}

@@ -95,6 +95,18 @@ namespace SetApp.Tests.Rules
             Assert.Equal(new[] { "HS2 Basement" }, Take(name));
         }
 
+        [Fact]
+        public void ANakOnABackupReadLeavesOutOnlyThatLineAndTheBackupEnds()
+        {
+            Scripted(line => line == "CMD 33 GET 0" ? "NAK 5\r\n" : null);
+            var backup = new BlockingCollection<List<string>>();
+            mApp.OnUi(() => new SettingsReader((success, data) => backup.Add(success ? data : null)));
+
+            var lines = Take(backup);
+            Assert.Contains("CMD 41 SET 0", lines);
+            Assert.DoesNotContain(lines, l => l.StartsWith("CMD 33 "));
+        }
+
         // --- Password retry (the device stand-in's HS2 Kitchen has password 1234) ---
 
         [Fact]
