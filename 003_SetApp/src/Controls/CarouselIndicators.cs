@@ -98,7 +98,7 @@ namespace SetApp.Controls
                     }
                 }
             }
-            else
+            else if (ItemsSource != null)
             {
                 // Rebuild path. An empty source yields no dots.
                 var enumVals = ItemsSource.GetEnumerator();
