@@ -159,6 +159,7 @@ namespace SetApp.HS2BTLib
 					}
 					else
 					{
+						mConnectWasReconnect = false;
 						FlightAlert.Show();
 						return;
 					}
@@ -181,10 +182,9 @@ namespace SetApp.HS2BTLib
 		{
 			Common.DeviceStatus.Current.SyncVisibility = true;
 			Protocol.HSDevice.Current.Disconnect(false);
-			Connect();
-			// Set after Connect returns; relies on the connected event arriving later so
-			// DeviceConnected sees the flag.
+			// Set before Connect so DeviceConnected and DeviceConnectionError see the flag.
 			mConnectWasReconnect = true;
+			Connect();
 		}
 
 		public bool StartScan()
