@@ -264,7 +264,7 @@ namespace SetApp.Pages
 
             // After success no more prompts are shown; after failure the prompt stays enabled,
             // because the pending changes are kept.
-            HSPreConfig.ShowSaveAlert = success;
+            HSPreConfig.ShowSaveAlert = !success;
 
             MessageAlert alert = new MessageAlert(title, body, new String[] { Current.GetLocal("action_continue") });
             Device.BeginInvokeOnMainThread(alert.Show);
