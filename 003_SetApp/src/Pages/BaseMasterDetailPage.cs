@@ -15,6 +15,7 @@ namespace SetApp.Pages
         {
             if (App.IsiOS)
             {
+                Page dimmedPage = null;
                 // Dims the current detail page while the menu is open and restores it when closed;
                 // the handler reads DetailPage, which the constructor assigns below before any
                 // menu toggle can fire.
@@ -25,12 +26,14 @@ namespace SetApp.Pages
                         // Saved on open so closing can put back the page's own colour rather than
                         // a fixed one.
                         mOrigPageBgColor = DetailPage.CurrentPage.BackgroundColor;
+                        dimmedPage = DetailPage.CurrentPage;
                         DetailPage.BackgroundColor = Color.Black;
                         await DetailPage.CurrentPage.FadeTo(0.5, 250);
                     }
                     else
                     {
-                        DetailPage.CurrentPage.BackgroundColor = mOrigPageBgColor;
+                        if (DetailPage.CurrentPage == dimmedPage)
+                            DetailPage.CurrentPage.BackgroundColor = mOrigPageBgColor;
                         await DetailPage.CurrentPage.FadeTo(1, 250);
                     }
                 };
