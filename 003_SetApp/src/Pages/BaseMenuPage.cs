@@ -80,9 +80,12 @@ namespace SetApp.Pages
                 }
 
                 // control may be null when NavigteTo finds no cell for the page type.
-                control.TopColor = MenuSelectedColor;
-                control.LeftColor = MenuSelectedColor;
-                control.CellBackgroundColor = ListSelectedColor;
+                if (control != null)
+                {
+                    control.TopColor = MenuSelectedColor;
+                    control.LeftColor = MenuSelectedColor;
+                    control.CellBackgroundColor = ListSelectedColor;
+                }
             });
 
             // Change page if not same as current page
