@@ -123,8 +123,8 @@ namespace SetApp.Pages {
 		}
 
 		/// <summary>
-		/// Toggles between auto (phone time) and manual mode. Each call flips both rows, so a call
-		/// that does not match a switch change leaves rows and switch out of step.
+		/// Toggles between auto (phone time) and manual mode. A call from the switch flips both
+		/// rows; a call without an item always sets auto mode.
 		/// </summary>
 		private void UpdateDateTimePicker(CallbackItem item = null) {
 
@@ -137,8 +137,8 @@ namespace SetApp.Pages {
 
 			// In auto mode the rows are disabled; they are enabled only while manual entry is
 			// allowed.
-			mDeviceDate.IsEnabled = !mDeviceDate.IsEnabled;
-			mDeviceTime.IsEnabled = !mDeviceTime.IsEnabled;
+			mDeviceDate.IsEnabled = item != null && !mDeviceDate.IsEnabled;
+			mDeviceTime.IsEnabled = item != null && !mDeviceTime.IsEnabled;
 
 			if(mDeviceTime.IsEnabled) {
 				mDateTimeSwitch.BottomValue = LangManager.Current.GetLocal("flush_attr_auto_off");
@@ -211,13 +211,18 @@ namespace SetApp.Pages {
 
 			mTimePicker.IsVisible = true;
 			mTimePicker.Focus();
-			// A new handler is added on every open and none is removed, so after n opens one
-			// change resends the time n times. It reacts to any property change, not only Time.
-			mTimePicker.PropertyChanged +=
-				(sender, e) => {
-					mDeviceTime.BottomValue = DateTime.Today.Add(mTimePicker.Time).ToString("HH:mm");
-					SetDateTime();
-				};
+			// The handler is removed before it is added, so only one is attached at a time. It
+			// reacts only to changes of Time.
+			mTimePicker.PropertyChanged -= OnTimePickerPropertyChanged;
+			mTimePicker.PropertyChanged += OnTimePickerPropertyChanged;
+		}
+
+		private void OnTimePickerPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
+			if(e.PropertyName != TimePicker.TimeProperty.PropertyName) {
+				return;
+			}
+			mDeviceTime.BottomValue = DateTime.Today.Add(mTimePicker.Time).ToString("HH:mm");
+			SetDateTime();
 		}
 
 		void ShowDateSelection(CallbackItem obj) {
@@ -227,13 +232,14 @@ namespace SetApp.Pages {
 
 			mDatePicker.IsVisible = true;
 			mDatePicker.Focus();
-			// As with the time picker, handlers pile up with each open, and each one sends its own
-			// command.
-			mDatePicker.DateSelected +=
-				(sender, e) => {
-					mDeviceDate.BottomValue = e.NewDate.ToShortDateString();
-					SetDateTime();
-				};
+			// As with the time picker, only one handler is attached at a time.
+			mDatePicker.DateSelected -= OnDatePickerDateSelected;
+			mDatePicker.DateSelected += OnDatePickerDateSelected;
+		}
+
+		private void OnDatePickerDateSelected(object sender, DateChangedEventArgs e) {
+			mDeviceDate.BottomValue = e.NewDate.ToShortDateString();
+			SetDateTime();
 		}
 
 		void InitMainLayout() {
@@ -341,7 +347,7 @@ namespace SetApp.Pages {
 			else {
 				CarouselView carouselView = page.FindByName<CarouselView>("CarouselControl");
 				if(carouselView != null) {
-					carouselView.TabIndex += 1;
+					carouselView.Position += 1;
 				}
 			}
 		}
