@@ -101,6 +101,18 @@ namespace SetApp.Pages.Extras
         }
 
         /// <summary>
+        /// Skips the rebuild while any popup is open, so the list is not rebuilt under the
+        /// time-range popup; closing it with return code 0 rebuilds through ReInitList instead.
+        /// </summary>
+        private void RebuildList(object sender, EventArgs eventArgs)
+        {
+            if (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0)
+                return;
+
+            mViewModel.InitList();
+        }
+
+        /// <summary>
         /// Hooks only the controller that matches this page's log type; UnregisterEvents must
         /// mirror it exactly so the -= removes the same delegate.
         /// </summary>
@@ -109,11 +121,13 @@ namespace SetApp.Pages.Extras
             if (mLogType == LogType.Flush)
             {
                 HSDevice.Current.ProtocolReader.FlushLogController.ShowAlert = ShowAlert;
+                HSDevice.Current.ProtocolReader.FlushLogController.ReadingDone += RebuildList;
                 HSDevice.Current.ProtocolReader.FlushLogController.ReadingDone += HideAlert;
             }
             else
             {
                 HSDevice.Current.ProtocolReader.EventLogController.ShowAlert = ShowAlert;
+                HSDevice.Current.ProtocolReader.EventLogController.ReadingDone += RebuildList;
                 HSDevice.Current.ProtocolReader.EventLogController.ReadingDone += HideAlert;
             }
         }
@@ -123,11 +137,13 @@ namespace SetApp.Pages.Extras
             if (mLogType == LogType.Flush)
             {
                 HSDevice.Current.ProtocolReader.FlushLogController.ShowAlert = null;
+                HSDevice.Current.ProtocolReader.FlushLogController.ReadingDone -= RebuildList;
                 HSDevice.Current.ProtocolReader.FlushLogController.ReadingDone -= HideAlert;
             }
             else
             {
                 HSDevice.Current.ProtocolReader.EventLogController.ShowAlert = null;
+                HSDevice.Current.ProtocolReader.EventLogController.ReadingDone -= RebuildList;
                 HSDevice.Current.ProtocolReader.EventLogController.ReadingDone -= HideAlert;
             }
         }
@@ -167,17 +183,7 @@ namespace SetApp.Pages.Extras
             // Only FilterText is refreshed here; the entries themselves are filtered again when
             // ReInitList or ReadingDone runs InitList.
             LogFilter.TimeRangeChanged += (sender, args) => RaisePropertyChanged("FilterText");
-            // Skips the rebuild while any popup is open, so the list is not rebuilt under the
-            // time-range popup; closing it with return code 0 rebuilds through ReInitList instead.
-            // Because the handler is attached from the constructor and never removed, it keeps
-            // firing for as long as the controller holds it, including after the page is gone.
-            LogController.ReadingDone += (sender, args) =>
-            {
-                if (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0)
-                    return;
-                
-                InitList();
-            };
+            // The ReadingDone rebuild is attached and detached by the page with its other events.
         }
 
         private ICommand mOpenLogFilterPageCommand;
