@@ -120,7 +120,7 @@ namespace SetApp.Pages
                             {
                                 // Only the answer "1" accepts the password. Any other answer opens
                                 // the prompt again, with no limit on attempts.
-                                if (response.GetNumber().Equals("1"))
+                                if (response != null && response.GetNumber().Equals("1"))
                                 {
                                     // The accepted password is kept on the update manager after
                                     // the prompt closes.
