@@ -103,6 +103,10 @@ namespace SetApp.Pages
                 DataReceived = (response) =>
                 {
                     UpdateList(response, MessageType.Error);
+                },
+                ErrorReceived = (response) =>
+                {
+                    UpdateList(null, MessageType.Error);
                 }
             };
 
@@ -112,6 +116,10 @@ namespace SetApp.Pages
                 DataReceived = (response) =>
                 {
                     UpdateList(response, MessageType.Warning);
+                },
+                ErrorReceived = (response) =>
+                {
+                    UpdateList(null, MessageType.Warning);
                 }
             };
 
