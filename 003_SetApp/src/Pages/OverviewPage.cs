@@ -359,7 +359,7 @@ namespace SetApp.Pages
 			HSCommandQueue.Current.Enqueue(this.cmdCfgVol);
 			HSCommandQueue.Current.Enqueue(this.cmdSensorValues);
 			HSDevice.Current.ProtocolReader.CheckHasEntries();
-			this.sensTimer.Start();
+			this.sensTimer?.Start();
 		}
 
 		private void UpdateFirmware()
