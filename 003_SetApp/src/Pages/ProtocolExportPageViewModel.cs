@@ -554,8 +554,8 @@ namespace SetApp.Pages
 		public bool CancelButtonVisible { get => ExportSettingsStackVisible || ExportStackVisible; }
 
 		/// <summary>
-		/// These hold results of the last reading and are not cleared between exports, so an
-		/// unchecked type can still carry older entries into the next export.
+		/// These hold results of the last reading and are cleared when a new export starts, so an
+		/// unchecked type carries no older entries into the next export.
 		/// </summary>
 		private IEnumerable<LogEntry> FlushEntries { get; set; }
 		private IEnumerable<LogEntry> EventEntries { get; set; }
@@ -686,6 +686,9 @@ namespace SetApp.Pages
 
 			// Captured now so device info is taken at the start of this export.
 			DeviceInfos = protocolReader.DeviceInfos;
+			FlushEntries = null;
+			EventEntries = null;
+			ObjectData = null;
 
 			if (FlushChecked)
 			{
