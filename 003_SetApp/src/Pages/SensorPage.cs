@@ -575,7 +575,7 @@ namespace SetApp.Pages
             var carouselStack = p.FindByName<CarouselView>("CarouselControl");
             if (carouselStack != null)
             {
-                carouselStack.TabIndex += 1;
+                carouselStack.Position += 1;
             }
         }
     }
