@@ -37,5 +37,11 @@ namespace Rg.Plugins.Popup.Services
             page.SendDisappearing();
             return Task.CompletedTask;
         }
+
+        internal void Remove(PopupPage page)
+        {
+            if (mPopupStack.Remove(page))
+                page.SendDisappearing();
+        }
     }
 }

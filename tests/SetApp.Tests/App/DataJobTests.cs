@@ -15,6 +15,10 @@ namespace SetApp.Tests.App
         {
             using var app = AtExtras();
             app.Do("tap Logs", "No entries available");
+            // A tap beside the popup closes it once, and the page goes on.
+            app.Do("tap Filter", "Apply");
+            Assert.DoesNotContain("Apply", app.Do("tap [outside]", "No entries available"));
+            Assert.DoesNotContain("unhandled exception", app.Recent);
             string filter = app.Do("tap Filter", "Apply");
             app.Do($"type {DateField(filter)} 2024-01-01");
             string flush = app.Do("tap Apply", "#3: ");
