@@ -60,6 +60,7 @@ namespace SetApp.Pages
             if (HSPreConfig.Current.Get("13", out string config))
             {
                 deviceName.BottomValue = config.GetParameter().GetText();
+                mCurrentName = config.GetParameter().GetText();
             }
             else
             {
@@ -72,6 +73,7 @@ namespace SetApp.Pages
                         // Only the device response sets the origin name, so a name taken from the
                         // pre-configuration leaves it empty.
                         mOriginName = response.GetText();
+                        mCurrentName = response.GetText();
                     }
                 };
                 HSCommandQueue.Current.Enqueue(hsCommand);
@@ -112,7 +114,7 @@ namespace SetApp.Pages
             if (newValue.State == "{##EntryLost|Focus|##}")
             {
                 // Unchanged text on focus loss sends nothing, avoiding a needless SET command.
-                if (mOriginName == newValue.Value) return; // Skip if the value has not been changed
+                if (mCurrentName == newValue.Value) return; // Skip if the value has not been changed
                 List<string> parameter = new List<string> { newValue.Value };
 
                 HSCommand hsCommand = new HSCommand
@@ -120,7 +122,11 @@ namespace SetApp.Pages
                     Identifier = "13",
                     ConnectionType = HSCommand.Connection.SET,
                     Parameter = parameter,
-                    DataReceived = response => HSPreConfig.Current.Set("13", mOriginName.AddQuotes(), newValue.Value.AddQuotes())
+                    DataReceived = response =>
+                    {
+                        HSPreConfig.Current.Set("13", mOriginName.AddQuotes(), newValue.Value.AddQuotes());
+                        mCurrentName = newValue.Value;
+                    }
                 };
 
                 HSCommandQueue.Current.Enqueue(hsCommand);
@@ -298,9 +304,8 @@ namespace SetApp.Pages
             var carouselControl = parentPage.FindByName<CarouselView>("CarouselControl");
             if (carouselControl != null)
             {
-                // The nested assignment increments TabIndex once; the outer assignment rewrites
-                // the same value.
-                carouselControl.TabIndex = carouselControl.TabIndex += 1;
+                // Moves the carousel to the next position.
+                carouselControl.Position += 1;
             }
         }
 

@@ -101,6 +101,15 @@ namespace SetApp.Tests.App
         }
 
         [Fact]
+        public void RenamingBackToTheOldNameLeavesNothingToSave()
+        {
+            using var app = Kitchen();
+            OpenSettingsAndRename(app);
+            app.Do("type #8 HS2 Kitchen", "{HS2 Kitchen}");
+            Assert.DoesNotContain("Save them to the device?", app.Do("tap [menu]", "Overview"));
+        }
+
+        [Fact]
         public void CancelOnThePasswordPromptDropsTheCommandAndGoesBackToTheOverview()
         {
             using var app = Kitchen();
