@@ -113,15 +113,15 @@ namespace SetApp.Pages
             Valve1Timer = new System.Timers.Timer(ValveIntervall);
             Valve2Timer = new System.Timers.Timer(ValveIntervall);
 
-            // Elapsed is raised on a thread pool thread, not the UI thread. The handlers update
-            // cell values from there.
+            // Elapsed is raised on a thread pool thread, not the UI thread. The handlers pass
+            // the cell updates on to the UI thread.
             Valve1Timer.Elapsed += (object sender, ElapsedEventArgs e) =>
             {
-                ValveSetTime(valve1, sender);
+                Device.BeginInvokeOnMainThread(() => ValveSetTime(valve1, sender));
             };
             Valve2Timer.Elapsed += (object sender, ElapsedEventArgs e) =>
             {
-                ValveSetTime(valve2, sender);
+                Device.BeginInvokeOnMainThread(() => ValveSetTime(valve2, sender));
             };
         }
 
