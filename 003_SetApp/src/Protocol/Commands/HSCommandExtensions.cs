@@ -282,7 +282,7 @@ namespace SetApp.Protocol.Commands
 				secFormat = @"%s's'";
 
 			var  t = string.Empty;
-			t += (timeSpan.Hours > 0 ? $"{(int)timeSpan.TotalHours}h " : string.Empty);
+			t += (timeSpan.TotalHours >= 1 ? $"{(int)timeSpan.TotalHours}h " : string.Empty);
 			t += (timeSpan.Minutes > 0 ? timeSpan.ToString( minFormat ) : string.Empty);
 			t += ((timeSpan.Seconds > 0 & includeSeconds) ? timeSpan.ToString( secFormat ) : string.Empty);
 
@@ -779,14 +779,14 @@ namespace SetApp.Protocol.Commands
 							break;
 						case 4:
 						case 5:
-							// The limit value is always read from position 3 of the sent
-							// parameters. It is shown as a time or a temperature when the
+							// The limit value is always read from position 3 of the error
+							// reply. It is shown as a time or a temperature when the
 							// offending position is one of those.
 							int index = int.Parse( error.GetNumber( 2 ) );
 							string label = index.GetParameterText( parameter );
 							bool isTime = index.IsTimeParameter( parameter );
 							bool isTemp = index.IsTempParameter( parameter );
-							string val = parameter.GetNumber( 3 );
+							string val = error.GetNumber( 3 );
 							if( isTime )
 								val = val.GetTime( true );
 							else if( isTemp )
