@@ -233,6 +233,7 @@ namespace SetApp.Protocol
         private Timer valveTimer2;
 
         protected static Dictionary<string, string> simulationData;
+        private static bool clockTimerStarted;
 
         /// <summary>
         /// Runs once for the static Current when the type initializes, and again on every SetNew.
@@ -267,14 +268,19 @@ namespace SetApp.Protocol
             };
 
             // Ticks the simulated clock (key 10) once per second. Returning true keeps the timer
-            // running for the app's lifetime, whether or not a simulation is active.
-            Device.StartTimer(TimeSpan.FromMilliseconds(1000), () =>
+            // running for the app's lifetime, whether or not a simulation is active. It is
+            // started only once, by the first instance.
+            if (!clockTimerStarted)
             {
-                var dstring = GetValueForKey("10", "0");
-                SetValueForKey("10", dstring.Inc(1));
+                clockTimerStarted = true;
+                Device.StartTimer(TimeSpan.FromMilliseconds(1000), () =>
+                {
+                    var dstring = GetValueForKey("10", "0");
+                    SetValueForKey("10", dstring.Inc(1));
 
-                return true;
-            });
+                    return true;
+                });
+            }
         }
 
         public void RegisterApiEvents()
@@ -824,7 +830,7 @@ namespace SetApp.Protocol
                 case HSCommand.Connection.SET:
                     var setValves = command.Parameter.GetNumber();
                     // Staged only; it becomes live on the next status SET.
-                    SetValueForKey("14" + keyConfig, setValves);
+                    SetValueForKey("14" + "Cfg" + keyConfig, setValves);
                     UpdateEventLog(HSLog.EventType.CfgValvesChanged, setValves);
                     break;
             }
@@ -1222,7 +1228,7 @@ namespace SetApp.Protocol
                     
                     // Without the flow flag no timer starts, so the bits stay set until a SET with
                     // duration 0.
-                    if (flows)
+                    if (flows && duration > 0)
                     {
                         if (target.IsBitSet(0))
                         {

@@ -30,6 +30,15 @@ namespace SetApp.Tests.App
             string screen = app.Screen;
             Assert.Contains("Device name  Demo device", screen);
             Assert.Contains("Rev: 7 Tech: 3 SVN: 1114", screen);
+
+            // A valve change on the demo device is applied and reported on the save prompt.
+            app.Do("tap [menu]", "Device settings");
+            app.Do("tap Device settings", "{Demo device}");
+            app.Do("tap Valves", "[Continue]");
+            app.Do("tap #2");
+            app.Do("tap Continue", "Valves  Valve 1");
+            app.Do("tap [menu]", "Save them to the device?");
+            Assert.Contains("Valves changed", app.Do("tap Save", "Configuration applied"));
         }
 
         [Fact]
