@@ -225,10 +225,10 @@ namespace SetApp.Protocol
                         case HSLog.EventType.FlpCantStartSingleFlushOnly:
                         case HSLog.EventType.FlpCantStartBlocked:
                         case HSLog.EventType.FlpCantStartSensor:
-                            // The program number and the flush type are both read from field 2,
+                            // The program number is read from field 2, the flush type from field 3,
                             // and the valve from field 4.
                             description += LangManager.Current.GetLocal("event_log_detail_prg") + " " + HSCommandExtensions.GetNumber(data, 2) + "<br>";
-                            description += LangManager.Current.GetLocal("event_log_detail_flush_type") + " " + GetFlushTypeText(HSCommandExtensions.GetNumber(data, 2)) + "<br>";
+                            description += LangManager.Current.GetLocal("event_log_detail_flush_type") + " " + GetFlushTypeText(HSCommandExtensions.GetNumber(data, 3)) + "<br>";
                             description += LangManager.Current.GetLocal("event_log_detail_valve") + " " + HSCommandExtensions.GetValveText(HSCommandExtensions.GetNumber(data, 4));
                             break;
 
