@@ -73,7 +73,7 @@ namespace SetApp.Services
 
             var actualCopyingResourceName = toResourceName ?? fromResourceName;
             using (var input = GetResourceFileAsStream(assembly, fromResourceName))
-            using (var output = File.OpenWrite(Path.Combine(toAppDataFolderPath, actualCopyingResourceName)))
+            using (var output = File.Create(Path.Combine(toAppDataFolderPath, actualCopyingResourceName)))
             {
                 await input.CopyToAsync(output);
             }
