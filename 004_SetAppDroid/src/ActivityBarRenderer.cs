@@ -17,6 +17,8 @@ namespace SetApp.Droid
         protected override void OnElementChanged(ElementChangedEventArgs<ProgressBar> e)
         {
             base.OnElementChanged(e);
+            if (e.NewElement == null || Control == null)
+                return;
             Control.Indeterminate = Element.IsEnabled;
             Control.IndeterminateTintList = ColorStateList.ValueOf(Color.FromHex("F2DF39").ToAndroid());
         }
