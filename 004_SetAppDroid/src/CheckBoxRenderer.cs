@@ -38,6 +38,11 @@ namespace SetApp.Droid
                 e.OldElement.PropertyChanged -= ElementOnPropertyChanged;
             }
 
+            if (e.NewElement == null)
+            {
+                return;
+            }
+
             if (Control == null)
             {
                 var checkBox = new AWidgetCheckBox(Context);
