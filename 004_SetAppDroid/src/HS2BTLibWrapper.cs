@@ -369,11 +369,11 @@ namespace SetApp.Droid
             int? errorCode;
             errorCode = firmwareUploader.StartUpload(firmwareData, true, i);
 
-            // A null result also counts as failure, since null != 0. The service is then rebuilt
-            // with a fresh listener.
+            // A null result also counts as failure, since null != 0. The listener is then
+            // reattached to the same service.
             if (errorCode != 0)
             {
-                InitTransmissionService();
+                TransmissionService.AddOnTransmissionListener(TransmissionListener);
                 IsUploading = false;
             }
         }
@@ -381,6 +381,9 @@ namespace SetApp.Droid
         public void StopUpload()
         {
             firmwareUploader?.StopUpload();
+
+            if (IsUploading)
+                TransmissionService.AddOnTransmissionListener(TransmissionListener);
 
             // Once the flag is cleared, later Finished and UnexpectedDisconnect callbacks are
             // ignored.
