@@ -45,6 +45,11 @@ namespace SetApp.Droid
                 e.OldElement.PropertyChanged -= ElementOnPropertyChanged;
             }
 
+            if (e.NewElement == null)
+            {
+                return;
+            }
+
             if (Control == null)
             {
                 var radioButton = new AWidgetRadioButton(Context);
