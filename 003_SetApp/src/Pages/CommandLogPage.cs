@@ -19,7 +19,7 @@ namespace SetApp.Pages
     public class CommandLogPage : ContentPage
     {
         private Switch IntervalSwitch;
-        private CustomListView logItem;
+        private CustomListView logListView;
         private JToken commandDataList;
         private ObservableCollection<CustomCellModel> commandDetails;
 
@@ -205,16 +205,16 @@ namespace SetApp.Pages
             refreshLayout.Children.Add(refreshLabel);
             refreshLayout.Children.Add(repeatByReloadIcon);
 
-            logItem = new CustomListView();
-            logItem.HasUnevenRows = true;
+            logListView = new CustomListView();
+            logListView.HasUnevenRows = true;
             commandDetails = new ObservableCollection<CustomCellModel>();
-            logItem.ItemsSource = commandDetails;
+            logListView.ItemsSource = commandDetails;
 
             toolbarLayout.Children.Add(IntervalLayout);
             toolbarLayout.Children.Add(refreshLayout);
 
             mainLayout.Children.Add(toolbarLayout);
-            mainLayout.Children.Add(logItem);
+            mainLayout.Children.Add(logListView);
 
             Content = mainLayout;
         }

@@ -131,7 +131,7 @@ namespace SetApp.Pages
         private void SelectionChanged(CallbackItem sender)
         {
             var values = Protocol.Commands.HSCommand.GetReferences().SelectToken("Commands");
-            int b;
+            int commandNumber;
 
             var sendingCell = sender.Control;
             observableResult.Clear();
@@ -140,13 +140,13 @@ namespace SetApp.Pages
             {
                 foreach (var item in App.Settings.HsSettings)
                 {
-                    var test = new CListView.CustomCellModel()
+                    var cell = new CListView.CustomCellModel()
                     {
                         RightValue = CustomCellStates.Icon("delete"),
                         TopValue = item.ToString(),
                     };
 
-                    observableResult.Add(test);
+                    observableResult.Add(cell);
                 }
 
                 return;
@@ -156,14 +156,14 @@ namespace SetApp.Pages
             {
                 foreach (var item in App.Settings.GetAppSettings)
                 {
-                    var test = new CListView.CustomCellModel()
+                    var cell = new CListView.CustomCellModel()
                     {
                         RightValue = CustomCellStates.Icon("delete"),
                         TopValue = item.ToString(),
                         CellBackgroundColor = curColor,
                     };
 
-                    observableResult.Add(test);
+                    observableResult.Add(cell);
                 }
 
                 return;
@@ -199,11 +199,11 @@ namespace SetApp.Pages
                     // Entries whose "cmd" is not an integer are skipped.
                     foreach (var jitem in values)
                     {
-                        if (!int.TryParse(jitem["cmd"].ToString(), out b))
+                        if (!int.TryParse(jitem["cmd"].ToString(), out commandNumber))
                             continue;
 
                         //check if number fits into chaged value
-                        if (!(Convert.ToInt32(number) == b))
+                        if (!(Convert.ToInt32(number) == commandNumber))
                             continue;
 
                         // curNumber is updated only when a command matches. If a number has no
@@ -211,7 +211,7 @@ namespace SetApp.Pages
                         // header.
                         curNumber = number;
 
-                        var name = $"{jitem["name"]} ({b})";
+                        var name = $"{jitem["name"]} ({commandNumber})";
                         // Removes the number's length from the front of the key. This is correct
                         // only when the digits start the key: for "203mac" the sub-key is "mac",
                         // and a bare "203" shows as "Data:".

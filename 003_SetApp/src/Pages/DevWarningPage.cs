@@ -195,17 +195,14 @@ namespace SetApp.Pages
             #endregion
 
             #region send command to remove selections
-            // The variable names do not match their commands. The one named stationErrors sends
-            // 82, which is the warning command, with mask 15. The one named warnings sends 81,
-            // index 0, which is the station errors, with mask 31.
-            var stationErrors = new HSCommand()
+            var warnings = new HSCommand()
             {
                 Identifier = "82",
                 ConnectionType = HSCommand.Connection.RST,
                 Parameter = "15".GetParameter(),
             };
 
-            var warnings = new HSCommand()
+            var stationErrors = new HSCommand()
             {
                 Identifier = "81",
                 ConnectionType = HSCommand.Connection.RST,
@@ -228,10 +225,10 @@ namespace SetApp.Pages
                 Parameter = "2 8191".GetParameter(),
             };
 
-            HSCommandQueue.Current.Enqueue(warnings);
+            HSCommandQueue.Current.Enqueue(stationErrors);
             HSCommandQueue.Current.Enqueue(flowErrorA);
             HSCommandQueue.Current.Enqueue(flowErrorB);
-            HSCommandQueue.Current.Enqueue(stationErrors);
+            HSCommandQueue.Current.Enqueue(warnings);
             #endregion
         }
 

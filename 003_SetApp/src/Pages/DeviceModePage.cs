@@ -72,7 +72,7 @@ namespace SetApp.Pages
                 ID = 1
             };
             deviceModeList.Add(ModeName);
-            HSCommand command3 = new HSCommand()
+            HSCommand flagsCommand = new HSCommand()
             {
                 Identifier = "18",
                 DataReceived = (List<string> response) =>
@@ -81,7 +81,7 @@ namespace SetApp.Pages
                 }
             };
             
-            HSCommand command = new HSCommand()
+            HSCommand modeNameCommand = new HSCommand()
             {
                 Identifier = "33",
                 Parameter = mode.ToString().GetParameter(),
@@ -91,15 +91,15 @@ namespace SetApp.Pages
                 }
             };
 
-            HSCommand command2 = new HSCommand()
+            HSCommand programCountCommand = new HSCommand()
             {
                 Identifier = "30",
                 DataReceived = new Action<List<string>>(ReadPrograms)
             };
 
-            HSCommandQueue.Current.Enqueue(command3);
-            HSCommandQueue.Current.Enqueue(command);
-            HSCommandQueue.Current.Enqueue(command2);
+            HSCommandQueue.Current.Enqueue(flagsCommand);
+            HSCommandQueue.Current.Enqueue(modeNameCommand);
+            HSCommandQueue.Current.Enqueue(programCountCommand);
         }
 
         private void ReadPrograms(List<string> response)

@@ -80,9 +80,9 @@ namespace SetApp.Pages
 				DataReceived = UpdateSelectedMode
 			};
 
-			// Both duration requests use identifier "33"; only the parameter (zero or one) tells
-			// which mode's value comes back.
-			HSCommand flushMode1Timer = new HSCommand
+			// Both mode name requests use identifier "33"; only the parameter (zero or one) tells
+			// which mode's name comes back.
+			HSCommand flushMode1NameQuery = new HSCommand
 			{
 				Identifier = "33",
                 Parameter = HSCommand.GetParameterZero(),
@@ -91,7 +91,7 @@ namespace SetApp.Pages
 					flushMode1.BottomValue = response.GetText(-1);
 				}
 			};
-			HSCommand flushMode2Timer = new HSCommand
+			HSCommand flushMode2NameQuery = new HSCommand
 			{
 				Identifier = "33",
                 Parameter = HSCommand.GetParameterOne(),
@@ -101,17 +101,17 @@ namespace SetApp.Pages
 				}
 			};
 			// Replies fill cells in queue order; the mode reply comes first so radios update
-			// before the durations.
+			// before the names.
 			HSCommandQueue.Current.Enqueue(flush);
-			HSCommandQueue.Current.Enqueue(flushMode1Timer);
-			HSCommandQueue.Current.Enqueue(flushMode2Timer);
+			HSCommandQueue.Current.Enqueue(flushMode1NameQuery);
+			HSCommandQueue.Current.Enqueue(flushMode2NameQuery);
 		}
 
 		void ListViewInitialize()
 		{
 			flushSettingsList = new ObservableCollection<CustomCellModel>();
 
-			// Both cells start with "-" as duration until the device answers; ID is sent to the
+			// Both cells start with "-" as name until the device answers; ID is sent to the
 			// device as the mode index.
 			flushMode1 = new CustomCellModel
 			{

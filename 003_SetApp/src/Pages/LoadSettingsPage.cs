@@ -59,10 +59,10 @@ namespace SetApp.Pages
                 // built in the same order.
                 var local_id = localhsData[item.Control.Index][App.Settings.KeyUniqueID].ToString();
 
-                string adafruitJsonString = App.Settings.GetHsSettingsJsonString(local_id);
-                JObject feed = JObject.Parse(adafruitJsonString);
+                string settingsJson = App.Settings.GetHsSettingsJsonString(local_id);
+                JObject settings = JObject.Parse(settingsJson);
 
-                JArray jsonDataArray = feed["Data"] as JArray;
+                JArray jsonDataArray = settings["Data"] as JArray;
                 // The stored JSON holds the device settings as a string array under "Data".
                 List<string> data = jsonDataArray.ToObject<List<string>>();
 

@@ -282,11 +282,11 @@ namespace SetApp.Pages
 			};
 			this.mCmdGetBootloaderVersion.OnResponseReceived += this.HandleResponse;
 
-			this.cmdMode = new HSCommand()
+			this.cmdModeName = new HSCommand()
 			{
 				Identifier = "33"
 			};
-			this.cmdMode.OnResponseReceived += HandleResponse;
+			this.cmdModeName.OnResponseReceived += HandleResponse;
 
 			this.cmdPrgCount = new HSCommand()
 			{
@@ -480,12 +480,12 @@ namespace SetApp.Pages
 
 					case "16":
 						HSDevice.Current.InfoCfgVol = response;
-						bool t = response.GetNumber(0).Equals("0"),
-							 b = response.GetNumber(1).Equals("0");
-						this.SensorVolMin1.IsEnabled = !t;
-						this.SensorVolMin2.IsEnabled = !b;
-						this.SensorVol1.IsEnabled = !t;
-						this.SensorVol2.IsEnabled = !b;
+						bool volSensor1Absent = response.GetNumber(0).Equals("0"),
+							 volSensor2Absent = response.GetNumber(1).Equals("0");
+						this.SensorVolMin1.IsEnabled = !volSensor1Absent;
+						this.SensorVolMin2.IsEnabled = !volSensor2Absent;
+						this.SensorVol1.IsEnabled = !volSensor1Absent;
+						this.SensorVol2.IsEnabled = !volSensor2Absent;
 						break;
 
 					case "51":
@@ -577,10 +577,10 @@ namespace SetApp.Pages
 		{
 			// The settings prompt is disabled when the device is configured, is a slave, or has no
 			// backup to load.
-			var hasSettings = HSDevice.Current.IsHSConfigured || HSDevice.Current.IsSlaveMode
+			var skipLoadSettingsAlert = HSDevice.Current.IsHSConfigured || HSDevice.Current.IsSlaveMode
 				|| !HSBleApi.Current.UpdateManager.HasDeviceBackup;
 
-			HSDevice.Current.LoadSettingsAlert.SetDisabledIfValue(hasSettings);
+			HSDevice.Current.LoadSettingsAlert.SetDisabledIfValue(skipLoadSettingsAlert);
 		    LoadSettingsAlertChecked = true;
         }
 
@@ -658,8 +658,8 @@ namespace SetApp.Pages
 			int.TryParse(response.GetNumber(), out modeIndex);
 			var parameter = new List<string>();
 			parameter.Add(modeIndex.ToString());
-			this.cmdMode.Parameter = parameter;
-			HSCommandQueue.Current.Enqueue(this.cmdMode);
+			this.cmdModeName.Parameter = parameter;
+			HSCommandQueue.Current.Enqueue(this.cmdModeName);
 		}
 
 		/// <summary>
@@ -870,7 +870,7 @@ namespace SetApp.Pages
 		private HSCommand cmdCfgFlags;
 		private HSCommand cmdSensorValues;
 		private HSCommand cmdMac;
-		private HSCommand cmdMode;
+		private HSCommand cmdModeName;
 		private HSCommand cmdPrgCount;
 		private HSCommand cmdPrgRead;
 		private HSCommand mCmdGetBootloaderVersion;

@@ -154,16 +154,16 @@ namespace SetApp.Pages {
 			var model = sender.Control;
 			// A tap on the switch edge is read from the current switch state; a tap elsewhere is
 			// read inverted, so both work as a toggle.
-			bool pressedLeft = (sender.Position == CustomCell.Position.Right)
+			bool unlocked = (sender.Position == CustomCell.Position.Right)
 						? model.RightValue.Equals("{##Switch|off|##}")
 						: model.RightValue.Equals("{##Switch|on|##}");
 
 			// The result is fed in as a fake device response (1 = unlocked), so the same code
 			// updates the rows.
-			UpdatePasswordSelection(pressedLeft.ToInt().ToString().GetParameter());
+			UpdatePasswordSelection(unlocked.ToInt().ToString().GetParameter());
 
 			// We need User input. Show change password dialog
-			if(!pressedLeft) {
+			if(!unlocked) {
 				ChangePassword(null);
 			}
 		}

@@ -96,26 +96,26 @@ namespace SetApp.Pages
                     // no box checked nothing is sent.
                     if (deleteFlush)
                     {
-                        var commandOne = new HSCommand
+                        var deleteFlushLog = new HSCommand
                         {
                             Identifier = "102",
                             ConnectionType = HSCommand.Connection.SET,
                             Parameter = HSCommand.GetParameterZero(),
                             DataReceived = response => { mFlushLogPage.Clear(); }
                         };
-                        HSCommandQueue.Current.Enqueue(commandOne);
+                        HSCommandQueue.Current.Enqueue(deleteFlushLog);
                     }
 
                     if (deleteEvents)
                     {
-                        var commandTwo = new HSCommand
+                        var deleteEventLog = new HSCommand
                         {
                             Identifier = "102",
                             ConnectionType = HSCommand.Connection.SET,
                             Parameter = HSCommand.GetParameterOne(),
                             DataReceived = response => { mEventLogPage.Clear(); }
                         };
-                        HSCommandQueue.Current.Enqueue(commandTwo);
+                        HSCommandQueue.Current.Enqueue(deleteEventLog);
                     }
                 }
             };

@@ -163,15 +163,15 @@ namespace SetApp.Pages
             }
             
             var responseCount = response.Count;
-            var numberTemp = 0;
+            var volumeMask = 0;
 
             try
             {
                 // A single value is a presence mask: bit 0 is sensor 1, bit 1 is sensor 2.
                 if (responseCount == 1)
                 {
-                    numberTemp = int.Parse(response.GetNumber(-1));
-                    if (numberTemp.IsBitSet(0))
+                    volumeMask = int.Parse(response.GetNumber(-1));
+                    if (volumeMask.IsBitSet(0))
                     {
                         // A newly present sensor gets the first real flow type; one already set
                         // keeps its chosen type.
@@ -187,7 +187,7 @@ namespace SetApp.Pages
                         volSensorType1.Index = 0;
                     }
                     
-                    if (numberTemp.IsBitSet(1))
+                    if (volumeMask.IsBitSet(1))
                     {
                         if (volSensorType2.Index == 0)
                         {
@@ -206,7 +206,7 @@ namespace SetApp.Pages
                     this.volSensorType1.Index = int.Parse(response.GetNumber(0));
                     this.volSensorType2.Index = int.Parse(response.GetNumber(1));
                     bool isSet1 = this.volSensorType1.Index > 0;
-                    numberTemp = (this.volSensorType2.Index > 0).ToInt(1) | isSet1.ToInt(0);
+                    volumeMask = (this.volSensorType2.Index > 0).ToInt(1) | isSet1.ToInt(0);
                     definedVolume = String.Format("{0} {1}", volSensorType1.Index, volSensorType2.Index);
                 }
             }
@@ -215,8 +215,8 @@ namespace SetApp.Pages
                 return;
             }
 
-            this.volumeSensor.Index = numberTemp;
-            this.volumeSensor.BottomValue = numberTemp == 0 ? "-" : LangManager.Current.GetLocal("flush_attr_volume_select_" + numberTemp);
+            this.volumeSensor.Index = volumeMask;
+            this.volumeSensor.BottomValue = volumeMask == 0 ? "-" : LangManager.Current.GetLocal("flush_attr_volume_select_" + volumeMask);
 
             // Type cells can only be tapped for fitted sensors.
             this.volSensorType1.IsEnabled = volSensorType1.Index != 0;
@@ -507,9 +507,9 @@ namespace SetApp.Pages
             };
             var label = new Label() { Text = LangManager.Current.GetLocal("action_next"), VerticalTextAlignment = TextAlignment.Center, TextColor = Color.Black, FontSize = labelFontSize, Margin = new Thickness(0, 15) };
             // The glyph is a font code in the material icon set, not readable text.
-            var checkIcon = new MaterialIcon() { Text = "\ue154", VerticalTextAlignment = TextAlignment.Center, TextColor = Color.Black, FontSize = 26 };
+            var nextIcon = new MaterialIcon() { Text = "\ue154", VerticalTextAlignment = TextAlignment.Center, TextColor = Color.Black, FontSize = 26 };
 
-            selectStack.Children.Add(label); selectStack.Children.Add(checkIcon);
+            selectStack.Children.Add(label); selectStack.Children.Add(nextIcon);
             btnLayout.Children.Add(selectStack);
             var nextTap = new TapGestureRecognizer();
             nextTap.Tapped += SwitchToNextPage;
