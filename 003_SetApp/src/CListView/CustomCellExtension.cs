@@ -293,7 +293,7 @@ namespace SetApp.CListView
             // A missing part is parsed like an unparsable one. A failed parse leaves size at 0,
             // which the negative check below does not catch.
             Double.TryParse(value.Length > 2 ? value[2] : null, out Double size);
-            Int32.TryParse(value.Length > 3 ? value[3] : null, out Int32 setFlashing);
+            Int32.TryParse(value.Length > 3 ? value[3] : null, out Int32 flashMs);
 
             if (size < 0)
             {
@@ -308,9 +308,9 @@ namespace SetApp.CListView
                 TextColor = position == CustomCell.Position.Top ? Color.Black : Color.Gray,
             };
 
-            // A failed parse leaves setFlashing at 0, which is not -1, so it still starts
+            // A failed parse leaves flashMs at 0, which is not -1, so it still starts
             // flashing, with 0 as the length. Only an explicit -1 turns flashing off.
-            if (setFlashing != -1)
+            if (flashMs != -1)
             {
                 if (!control.AnimationIsRunning(RIGHT_COLOR_FLASH))
                 {
@@ -326,9 +326,9 @@ namespace SetApp.CListView
                         1,
                         Easing.SinInOut);
 
-                    // setFlashing sets the length of one fade in milliseconds; 16 is the frame
+                    // flashMs sets the length of one fade in milliseconds; 16 is the frame
                     // rate. For example, 500 gives a half-second fade-in that repeats.
-                    control.Animate(RIGHT_COLOR_FLASH, colorAnimation, 16, (uint) setFlashing, repeat: () => true);
+                    control.Animate(RIGHT_COLOR_FLASH, colorAnimation, 16, (uint) flashMs, repeat: () => true);
                 }
             }
             else
@@ -341,7 +341,7 @@ namespace SetApp.CListView
 
             if (rotate)
             {
-                var colorAnimation = new Animation(d => control.Rotation = d
+                var rotationAnimation = new Animation(d => control.Rotation = d
                     ,
                     360,
                     0,
@@ -349,7 +349,7 @@ namespace SetApp.CListView
 
                 // One turn from 360 down to 0 takes 1000 ms, so the icon spins counter-clockwise
                 // once a second, without end.
-                control.Animate("Rotate", colorAnimation,100U, 1000, repeat: () => true);
+                control.Animate("Rotate", rotationAnimation,100U, 1000, repeat: () => true);
             }
             else
             {

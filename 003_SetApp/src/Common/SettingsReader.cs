@@ -61,9 +61,9 @@ namespace SetApp.Common
 
 			// Command 11 delivers its data through OnResponseReceived, not DataReceived, and
 			// passes e.Response into AddSettings.
-			var mcmd = new HSCommand { Identifier = "11", ErrorReceived = (res) => { SendNextCmd(); } };
-			mcmd.OnResponseReceived += (sender, e) => { AddSettings("11", e.Response); };
-			commandsToCheck.Enqueue(mcmd);
+			var summerCmd = new HSCommand { Identifier = "11", ErrorReceived = (res) => { SendNextCmd(); } };
+			summerCmd.OnResponseReceived += (sender, e) => { AddSettings("11", e.Response); };
+			commandsToCheck.Enqueue(summerCmd);
 
 			// Commands 32 and 30 go directly to HSCommandQueue and not into commandsToCheck. Their
 			// replies add the mode and program reads, and GetPrograms then calls Start.

@@ -49,12 +49,12 @@ namespace SetApp.HS2BTLib
 			{
 				// The last part of the MAC, from character 8, is read as hex; e.g.
 				// "E48501020000000A" gives 10, shown as "100010" for non-Telviro devices.
-				int temp = Convert.ToInt32(Mac.Substring(8), 16);
-				if(temp == 0)
+				int number = Convert.ToInt32(Mac.Substring(8), 16);
+				if(number == 0)
 				{
 					return "0";
 				}
-				return (IsTelviroHS ? temp : 100000 + temp).ToString();
+				return (IsTelviroHS ? number : 100000 + number).ToString();
 			}
 		}
 

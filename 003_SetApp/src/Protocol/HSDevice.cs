@@ -1003,13 +1003,13 @@ namespace SetApp.Protocol
                     {
                         flpCount++;
                         SetValueForKey("30", flpCount.ToString());
-                        var setPrg2 = command.Parameter;
-                        setPrg2.RemoveAt(0);
-                        SetValueForKey("31Prg" + flpCount, string.Join(" ", setPrg2));
+                        var newPrg = command.Parameter;
+                        newPrg.RemoveAt(0);
+                        SetValueForKey("31Prg" + flpCount, string.Join(" ", newPrg));
                         // Every program change writes "0" to key 34.
                         SetValueForKey("34", "0");
                         
-                        UpdateEventLog(HSLog.EventType.FlpAdded, prgnum.ToString(), setPrg2.GetNumber(1), "1", setPrg2.GetNumber(2));
+                        UpdateEventLog(HSLog.EventType.FlpAdded, prgnum.ToString(), newPrg.GetNumber(1), "1", newPrg.GetNumber(2));
                     }
                     else if (prgnum > 0 && prgnum <= flpCount)
                     {
@@ -1146,11 +1146,11 @@ namespace SetApp.Protocol
             switch (command.ConnectionType)
             {
                 case HSCommand.Connection.GET:
-                    var errors1 = GetValueForKey(errorStation, "0");
-                    var errors2 = GetValueForKey(errorFlow1, "0");
-                    var errors3 = GetValueForKey(errorFlow2, "0");
+                    var station = GetValueForKey(errorStation, "0");
+                    var flow1 = GetValueForKey(errorFlow1, "0");
+                    var flow2 = GetValueForKey(errorFlow2, "0");
 
-                    commandResponseMessage += $" VAL {errors1} {errors2} {errors3}";
+                    commandResponseMessage += $" VAL {station} {flow1} {flow2}";
                     break;
                 case HSCommand.Connection.SET:
                 case HSCommand.Connection.RST:
@@ -1174,11 +1174,11 @@ namespace SetApp.Protocol
             switch (command.ConnectionType)
             {
                 case HSCommand.Connection.GET:
-                    var flagss2 = GetValueForKey("12", false.ToInt().ToString());
+                    var cfgStatus = GetValueForKey("12", false.ToInt().ToString());
                     var warning = GetValueForKey("82", "0");
                     // The reported word passes bit 1 to SetBit with true while key 12 is still "0"
                     // and false otherwise. The stored key 82 is left unchanged.
-                    commandResponseMessage += $" VAL {warning.SetBit("1", flagss2.Equals("0"))}";
+                    commandResponseMessage += $" VAL {warning.SetBit("1", cfgStatus.Equals("0"))}";
                     break;
                 case HSCommand.Connection.SET:
                 case HSCommand.Connection.RST:

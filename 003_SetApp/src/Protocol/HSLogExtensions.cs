@@ -21,36 +21,36 @@ namespace SetApp.Protocol
 		internal static Tuple<string, string> GetFlushLogText(this List<string> data, bool useTitle = true, bool withoutUnit = false)
 		{
             // POT-Index
-            string text1 = HSCommandExtensions.GetValveText(data, 0);
-            string text2 = data.GetFlushTypeText(1);
-            string text3 = data.GetPOTDate(2) + " " + data.GetPOTTime(2);
-            string text4 = data.GetPOTDate(3) + " " + data.GetPOTTime(3);
-            string text5 = data.GetTemp(4,withoutUnit);
-            string text6 = data.GetTemp(5,withoutUnit);
-            string text7 = data.GetVolume(6,withoutUnit);
+            string valve = HSCommandExtensions.GetValveText(data, 0);
+            string flushType = data.GetFlushTypeText(1);
+            string start = data.GetPOTDate(2) + " " + data.GetPOTTime(2);
+            string end = data.GetPOTDate(3) + " " + data.GetPOTTime(3);
+            string startTemp = data.GetTemp(4,withoutUnit);
+            string endTemp = data.GetTemp(5,withoutUnit);
+            string volume = data.GetVolume(6,withoutUnit);
 
             // A raw value of "0" leaves its line empty but still adds "<br>", so the detail text
             // always has six lines and the rows line up in the list.
-            bool hasValue1 = data.GetNumber(4) != "0";
-            bool hasValue2 = data.GetNumber(5) != "0";
-            bool hasValue3 = data.GetNumber(6) != "0";
+            bool hasStartTemp = data.GetNumber(4) != "0";
+            bool hasEndTemp = data.GetNumber(5) != "0";
+            bool hasVolume = data.GetNumber(6) != "0";
 
             if (useTitle)
             {
-                text1 = LangManager.Current.GetLocal("flush_log_header_valve") + text1;
-                text2 = LangManager.Current.GetLocal("flush_log_header_mode") + text2;
-                text3 = LangManager.Current.GetLocal("flush_log_header_time_start") + text3;
-                text4 = LangManager.Current.GetLocal("flush_log_header_time_end") + text4;
-                text5 = LangManager.Current.GetLocal("flush_log_header_starttemp") + text5;
-                text6 = LangManager.Current.GetLocal("flush_log_header_endtemp") + text6;
-                text7 = LangManager.Current.GetLocal("flush_log_header_vol") + text7;
+                valve = LangManager.Current.GetLocal("flush_log_header_valve") + valve;
+                flushType = LangManager.Current.GetLocal("flush_log_header_mode") + flushType;
+                start = LangManager.Current.GetLocal("flush_log_header_time_start") + start;
+                end = LangManager.Current.GetLocal("flush_log_header_time_end") + end;
+                startTemp = LangManager.Current.GetLocal("flush_log_header_starttemp") + startTemp;
+                endTemp = LangManager.Current.GetLocal("flush_log_header_endtemp") + endTemp;
+                volume = LangManager.Current.GetLocal("flush_log_header_vol") + volume;
             }
 
-            string itemtext = text2 + "<br>" + text3 + "<br>" + text4;
-            itemtext += hasValue1 ? "<br>" + text5 : "<br>";
-            itemtext += hasValue2 ? "<br>" + text6 : "<br>";
-            itemtext += hasValue3 ? "<br>" + text7 : "<br>";
-            return new Tuple<string, string>(text1, itemtext);
+            string itemtext = flushType + "<br>" + start + "<br>" + end;
+            itemtext += hasStartTemp ? "<br>" + startTemp : "<br>";
+            itemtext += hasEndTemp ? "<br>" + endTemp : "<br>";
+            itemtext += hasVolume ? "<br>" + volume : "<br>";
+            return new Tuple<string, string>(valve, itemtext);
 		}
 
         /// <summary>

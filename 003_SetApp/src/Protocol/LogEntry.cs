@@ -50,7 +50,7 @@ namespace SetApp.Protocol
         /// True only when the last response field parses as 255.
         /// </summary>
         internal bool IsHexUpload =>
-            int.TryParse(mResponse.GetNumber(-1), out var len) && len == 255;
+            int.TryParse(mResponse.GetNumber(-1), out var value) && value == 255;
 
         internal bool HasError { get; }
 

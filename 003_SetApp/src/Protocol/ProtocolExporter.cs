@@ -249,19 +249,19 @@ namespace SetApp.Protocol
         /// </summary>
         internal static void UpdatePresentationSourceBounds()
         {
-            double deviceHeight = PresentationSource.Y;
+            double offsetY = PresentationSource.Y;
 
             for (var parentElement = PresentationSource.Parent as VisualElement;
                 parentElement != null;
                 parentElement = parentElement.Parent as VisualElement)
             {
-                deviceHeight += parentElement.Y;
+                offsetY += parentElement.Y;
             }
 
             PresentationSourceBounds = new Rectangle
                 (
                     (int)PresentationSource.X,
-                    (int)deviceHeight,
+                    (int)offsetY,
                     (int)PresentationSource.Width,
                     (int)PresentationSource.Height
                 );
