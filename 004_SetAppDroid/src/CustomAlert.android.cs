@@ -121,23 +121,17 @@ namespace SetApp.Droid
 			{
 				builder.SetMessage(dialog.Message);
 			}
-			LinearLayout.LayoutParams params0 = new LinearLayout.LayoutParams(50, 50);
-			params0.Gravity = GravityFlags.Center;
+			LinearLayout.LayoutParams layoutParams = new LinearLayout.LayoutParams(50, 50);
+			layoutParams.Gravity = GravityFlags.Center;
 			LinearLayout layout = new LinearLayout(Forms.Context);
 			layout.Orientation = Orientation.Vertical;
 			layout.SetPadding(40, 0, 40, 0);
-			layout.LayoutParameters = params0;
-			LinearLayout.LayoutParams params1 = new LinearLayout.LayoutParams(
+			layout.LayoutParameters = layoutParams;
+			LinearLayout.LayoutParams childParams = new LinearLayout.LayoutParams(
 			ViewGroup.LayoutParams.MatchParent,
 			ViewGroup.LayoutParams.WrapContent)
 			{
 				Weight = 1
-			};
-			LinearLayout.LayoutParams params2 = new LinearLayout.LayoutParams(
-			ViewGroup.LayoutParams.MatchParent,     // Width
-			ViewGroup.LayoutParams.WrapContent)    // Height
-			{
-				Gravity = GravityFlags.Center           // Center the view
 			};
 			bool addLyaout = false;
 
@@ -148,7 +142,7 @@ namespace SetApp.Droid
 
 				if (type.HasFlag(CustomAlert.AlertType.Password))
 				{
-					// A password combined with DoubleInput uses the number class; a single
+					// A password combined with SecondTextBox uses the number class; a single
 					// password uses the text class.
 					editText.InputType = (type.HasFlag(CustomAlert.AlertType.SecondTextBox) ? Android.Text.InputTypes.ClassNumber : Android.Text.InputTypes.ClassText)
 					| Android.Text.InputTypes.TextVariationPassword;
@@ -165,10 +159,10 @@ namespace SetApp.Droid
 					// avoid showing it twice.
 					builder.SetMessage(string.Empty);
 				}
-				layout.AddView(editText, params1);
+				layout.AddView(editText, childParams);
 				addLyaout = true;
 			}
-			// DoubleInput reuses editText, so it expects the Input flag to be set as well;
+			// SecondTextBox reuses editText, so it expects the TextBox flag to be set as well;
 			// otherwise editText is still null or left over from an earlier dialog.
 			if(type.HasFlag(CustomAlert.AlertType.SecondTextBox))
 			{
@@ -201,7 +195,7 @@ namespace SetApp.Droid
 					// non-empty name is required.
 					editText.AfterTextChanged += (sender, e) => UpdateOkButtonState(editText.Text);
 				}
-				layout.AddView(secondText, params1);
+				layout.AddView(secondText, childParams);
 				addLyaout = true;
 			}
 			//checkboxes
@@ -280,8 +274,8 @@ namespace SetApp.Droid
 					pickerMin.MaxValue = 59;
 					pickerMin.Value = m;
 					pickerMin.SetDisplayedValues(CustomAlert.GetDisplayValuesFor(pickerMin.MinValue, pickerMin.MaxValue));
-					layout.AddView(pickerHour, params1);
-					layout.AddView(pickerMin, params1);
+					layout.AddView(pickerHour, childParams);
+					layout.AddView(pickerMin, childParams);
 
 				}
 				else if (dialog.pickerType.Equals(CustomAlert.PickerType.DailyInterval))
@@ -302,8 +296,8 @@ namespace SetApp.Droid
 					pickerHour.Value = h;
 					pickerHour.SetDisplayedValues(CustomAlert.GetDisplayValuesFor(pickerHour.MinValue, pickerHour.MaxValue, new[] { LangManager.Current.GetLocal("time_unit_hr") }));
 
-					layout.AddView(pickerDay, params1);
-					layout.AddView(pickerHour, params1);
+					layout.AddView(pickerDay, childParams);
+					layout.AddView(pickerHour, childParams);
 				}
 				else if (dialog.pickerType.Equals(CustomAlert.PickerType.Date))
 				{
@@ -315,7 +309,7 @@ namespace SetApp.Droid
 					pickerDay.MaxValue = dialog.pickerMaxValue;
 					pickerDay.Value = d;
 					pickerDay.SetDisplayedValues(CustomAlert.GetDisplayValuesFor(pickerDay.MinValue, pickerDay.MaxValue, new[] { LangManager.Current.GetLocal("time_unit_days"), LangManager.Current.GetLocal("time_unit_day"), LangManager.Current.GetLocal("time_unit_days") }));
-					layout.AddView(pickerDay, params1);
+					layout.AddView(pickerDay, childParams);
 				}
 				else if (dialog.pickerType.Equals(CustomAlert.PickerType.Interval))
 				{
@@ -344,10 +338,10 @@ namespace SetApp.Droid
 					pickerSec.SetDisplayedValues(CustomAlert.GetDisplayValuesFor(pickerSec.MinValue, pickerSec.MaxValue));
 					// Wheels that can only show zero are left out, and seconds are always shown.
 					if (pickerHour.MaxValue >= 1)
-						layout.AddView(pickerHour, params1);
+						layout.AddView(pickerHour, childParams);
 					if (pickerMin.MaxValue >= 1)
-						layout.AddView(pickerMin, params1);
-					layout.AddView(pickerSec, params1);
+						layout.AddView(pickerMin, childParams);
+					layout.AddView(pickerSec, childParams);
 				}
 				else if (dialog.pickerType.Equals(CustomAlert.PickerType.Text))
 				{
@@ -360,7 +354,7 @@ namespace SetApp.Droid
 					pickerText.Value = dialog.pickerValue;
 					pickerText.SetDisplayedValues(dialog.pickerValueText);
 					
-					layout.AddView(pickerText, params1);
+					layout.AddView(pickerText, childParams);
 				}
 				addLyaout = true;
 			}
@@ -402,12 +396,12 @@ namespace SetApp.Droid
 								retText = (pickerHour.Value*60 + pickerMin.Value).ToString();
 								break;
 							case CustomAlert.PickerType.DailyInterval:
-								int intervalMinutes = (pickerDay.Value * 24 + pickerHour.Value);
+								int intervalHours = (pickerDay.Value * 24 + pickerHour.Value);
 								// The result is in hours: zero becomes 1 and anything over 744,
 								// which is 31 days, is capped at 744.
-								intervalMinutes = intervalMinutes == 0 ? 1 : intervalMinutes;
-								intervalMinutes = intervalMinutes > 744 ? 744 : intervalMinutes;
-								retText = intervalMinutes.ToString();
+								intervalHours = intervalHours == 0 ? 1 : intervalHours;
+								intervalHours = intervalHours > 744 ? 744 : intervalHours;
+								retText = intervalHours.ToString();
 								break;
 							case CustomAlert.PickerType.Date:
 								int d = (pickerDay.Value * 24);

@@ -358,20 +358,18 @@ namespace SetApp.Droid
             IsUploading = true;
 
             firmwareUploader = new HSFirmwareUploader(TransmissionService, UploadListener, mLogger);
-            int i = 0;
+            int uploadType = HSFirmwareUploader.UploadTypeBl;
 
             if (application)
-                i = 1;
+                uploadType = HSFirmwareUploader.UploadTypeApp;
 
             // Detached so upload traffic is not surfaced as message events.
             TransmissionService.RemoveOnTransmissionListener(TransmissionListener);
 
-            int? errorCode;
-            errorCode = firmwareUploader.StartUpload(firmwareData, true, i);
+            int errorCode = firmwareUploader.StartUpload(firmwareData, true, uploadType);
 
-            // A null result also counts as failure, since null != 0. The listener is then
-            // reattached to the same service.
-            if (errorCode != 0)
+            // On failure the listener is reattached to the same service.
+            if (errorCode != HSFirmwareUploader.HSFirmwareUploaderResponseOK)
             {
                 TransmissionService.AddOnTransmissionListener(TransmissionListener);
                 IsUploading = false;

@@ -16,19 +16,19 @@ namespace SetApp.Droid
         /// </summary>
         protected override Java.Lang.Object[] GetReplaces(IEditable text, int indentation)
         {
-            var margin = 20;
+            var margin = CustomTagHandler.INDENT_PX;
 
             // Adjust margin depending on indentation level.
             if (indentation > 1)
             {
-                margin = 20 - CustomTagHandler.BULLET_SPAN.GetLeadingMargin(true);
+                margin = CustomTagHandler.INDENT_PX - CustomTagHandler.BULLET_SPAN.GetLeadingMargin(true);
 
-                if (indentation > 2) margin -= (indentation - 2) * 40;
+                if (indentation > 2) margin -= (indentation - 2) * CustomTagHandler.LIST_ITEM_INDENT_PX;
             }
 
             return new Java.Lang.Object[]
             {
-                new LeadingMarginSpanStandard((indentation - 1) * 40),
+                new LeadingMarginSpanStandard((indentation - 1) * CustomTagHandler.LIST_ITEM_INDENT_PX),
                 new BulletSpan(margin)
             };
         }
@@ -59,9 +59,9 @@ namespace SetApp.Droid
         {
             // Level 1 gives 0. Every deeper level gives 40, e.g. level 3: (3-1)*40 - (3-2)*40 =
             // 40.
-            var margin = (indentation - 1) * 40;
+            var margin = (indentation - 1) * CustomTagHandler.LIST_ITEM_INDENT_PX;
 
-            if (indentation > 2) margin -= (indentation - 2) * 40;
+            if (indentation > 2) margin -= (indentation - 2) * CustomTagHandler.LIST_ITEM_INDENT_PX;
 
             return new[]
             {

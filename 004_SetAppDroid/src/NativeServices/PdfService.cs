@@ -159,7 +159,7 @@ namespace SetApp.Droid.NativeServices
             document.Save(fileName);
         }
 
-        void WriteTitleAndDeviceInfos(LogType? type, string header, ref XGraphics gfx, ref double y)
+        void WriteTitleAndDeviceInfos(LogType? type, string deviceInfos, ref XGraphics gfx, ref double y)
         {
             // The logo is loaded from an embedded resource on every call; its height follows from
             // its aspect ratio at a fixed 130 point width.
@@ -174,9 +174,9 @@ namespace SetApp.Droid.NativeServices
 
             y += desiredLogoHeight;
 
-            // A null type means an object report; type 0 is a flush log, any other type an event
+            // A null type means an object report; Flush is a flush log, any other type an event
             // log.
-            string protocol = Texts.Protocol + ": " + (type != null ? ((type == 0) ? Texts.FlushProtocol : Texts.EventProtocol) : Texts.ObjectProtocol);
+            string protocol = Texts.Protocol + ": " + (type != null ? ((type == LogType.Flush) ? Texts.FlushProtocol : Texts.EventProtocol) : Texts.ObjectProtocol);
 
             gfx.DrawString(protocol, sFontTitle, sBrush, XLeft, y);
             y += RowSpacing;
@@ -186,7 +186,7 @@ namespace SetApp.Droid.NativeServices
             // Leaves space between the rule and the device details.
             y += 36;
 
-            var rows = header.Split('\n');
+            var rows = deviceInfos.Split('\n');
 
             foreach (var t in rows)
             {
