@@ -243,10 +243,9 @@ namespace SetApp.Droid
 
 					builder.SetSingleChoiceItems(dialog.checkBoxText.ToArray(), pos , (sender, e) =>
 					{
-						int res = 0;
 						// A single choice always produces a mask with exactly one bit set, for
 						// example item 2 gives 4.
-						bitmask = res.SetBitmask(1 << e.Which, true).ToString();
+						bitmask = 0.SetBitmask(1 << e.Which, true).ToString();
 					});
 				}
 			}
@@ -404,8 +403,7 @@ namespace SetApp.Droid
 								retText = intervalHours.ToString();
 								break;
 							case CustomAlert.PickerType.Date:
-								int d = (pickerDay.Value * 24);
-								retText = d.ToString();
+								retText = (pickerDay.Value * 24).ToString();
 								break;
 						}
 						break;

@@ -42,7 +42,7 @@ namespace SetApp.Droid
             { 
                 // Below API 33 (Tiramisu) a storage permission request is needed; from 33 on this
                 // is false.
-                return (int)Build.VERSION.SdkInt < (int)BuildVersionCodes.Tiramisu;
+                return Build.VERSION.SdkInt < BuildVersionCodes.Tiramisu;
             } 
         }
 

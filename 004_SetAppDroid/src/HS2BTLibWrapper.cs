@@ -317,9 +317,7 @@ namespace SetApp.Droid
                 return;
 
             // Received bytes are decoded as UTF-8 too, so both directions use one encoding.
-            var b = Encoding.UTF8.GetBytes(message);
-
-            TransmissionService.WriteMessage(b);
+            TransmissionService.WriteMessage(Encoding.UTF8.GetBytes(message));
         }
 
         public void SetFirmwareFile(string content)

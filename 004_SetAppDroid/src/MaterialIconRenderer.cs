@@ -29,11 +29,10 @@ namespace SetApp.Droid
         protected override void OnElementChanged(ElementChangedEventArgs<Label> e)
         {
             base.OnElementChanged(e);
-            var label = (TextView)Control;
             // Loads the font asset again each time an element changes; a missing asset file throws
             // here.
             Typeface iconfont = Typeface.CreateFromAsset(Context.Assets, "Fonts/MaterialIcons-Regular.ttf");
-            label.Typeface = iconfont;
+            Control.Typeface = iconfont;
 
         }
     }

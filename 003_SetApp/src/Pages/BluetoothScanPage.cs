@@ -358,8 +358,7 @@ namespace SetApp.Pages
 
         async Task<bool> IAlertPresenter.DisplayAlert(string title, string message, string accept, string cancel)
         {
-            bool result = await base.DisplayAlert(title, message, accept, cancel);
-            return result;
+            return await base.DisplayAlert(title, message, accept, cancel);
         }
 
         internal async Task StartScanning()
@@ -458,7 +457,7 @@ namespace SetApp.Pages
             {
                 // Match on Uuid so a device reported again by later scan batches updates its
                 // existing row instead of adding a duplicate.
-                ScannedDeviceViewModel deviceVM = Current.ScannedDevices.Cast<ScannedDeviceViewModel>().FirstOrDefault(i => i != null && i.DeviceUuid == device.Uuid);
+                ScannedDeviceViewModel deviceVM = Current.ScannedDevices.FirstOrDefault(i => i != null && i.DeviceUuid == device.Uuid);
                 if (deviceVM != null)
                 {
                     deviceVM.updateFromDevice(device);

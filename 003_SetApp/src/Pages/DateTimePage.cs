@@ -91,7 +91,7 @@ namespace SetApp.Pages {
 			}
 
 			// The switch maps to mode 3 when on and 0 when off; no other mode is sent from here.
-			int mode = item.State == "On" ? 3 : 0;
+			int mode = item.State == "On" ? (int) HSDevice.DaylightSavingModes.Auto : (int) HSDevice.DaylightSavingModes.None;
 			// Copied into a local so the callback records the mode the page was built with, even
 			// if the field changes before the response arrives.
 			int originMode = (int) mOriginMode;

@@ -424,7 +424,7 @@ namespace SetApp.Pages
         {
             // Return code 1 leaves the update unstarted. Any other code starts the first pending
             // step.
-            if (args.ReturnCode == 1) return;
+            if (args.ReturnCode == UiCloseResult.Cancel) return;
             StartUpdate();
         }
 

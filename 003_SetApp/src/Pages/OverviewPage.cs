@@ -410,7 +410,7 @@ namespace SetApp.Pages
 		private void UpdateSensorData(object sender, EventArgs ea)
 		{
 			//if master menu is available dont read sensors
-			if (((FlyoutPage)AppMainPage.Instance).IsPresented)
+			if (AppMainPage.Instance.IsPresented)
 				return;
 
 			if (!HSDevice.Current.IsHSProtocolInitialized || App.IsSleepMode)

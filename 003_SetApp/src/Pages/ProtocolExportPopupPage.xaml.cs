@@ -29,19 +29,19 @@ namespace SetApp.Pages {
             SetDefaultButtons();
             Protocol.ProtocolExporter.PresentationSource = mContinueButton;
             mViewModel.ClosePopupCommand = new Command(()=> {
-                Close(1);
+                Close(UiCloseResult.Cancel);
             });
             mViewModel.SkipCommand = new Command(() => {
-                Close(0);
+                Close(UiCloseResult.Ok);
             });
             mViewModel.FinishCommand = new Command(() => {
-                Close(0);
+                Close(UiCloseResult.Ok);
             });
             mViewModel.CancelCommand = new Command(()=> {
                 // The export is cancelled first so that ExportInProgress no longer blocks the
                 // close that follows.
                 mViewModel.CancelExport();
-                Close(1);
+                Close(UiCloseResult.Cancel);
             });
         }
 

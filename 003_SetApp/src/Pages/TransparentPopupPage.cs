@@ -23,7 +23,7 @@ namespace SetApp.Pages
 			BackgroundColor = new Xamarin.Forms.Color(0, 0, 0, 0.4);
 			CloseWhenBackgroundIsClicked = false;
 			// Tapping outside the popup closes it with return code 1.
-			this.BackgroundClicked += (sender, args) => { Close(1); };
+			this.BackgroundClicked += (sender, args) => { Close(UiCloseResult.Cancel); };
 		}
 
 		/// <summary>

@@ -397,7 +397,7 @@ namespace SetApp.Pages
         private void CellCallBack(CallbackItem cbItem)
         {
             // Set on every callback, so the picker and ValveActivate act on the cell touched last.
-            selectedItem = cbItem.Control as CustomCellModel;
+            selectedItem = cbItem.Control;
 
             // A tap on the cell opens the duration picker. A tap on the switch sends the command.
             if (cbItem.Value == "{##Cell|Clicked|##}")
@@ -406,7 +406,7 @@ namespace SetApp.Pages
             }
             else if (cbItem.Value == HtmlTags.SwitchOn || cbItem.Value == HtmlTags.SwitchOff)
             {
-                ValveSendCommand(cbItem.Control as CustomCellModel);
+                ValveSendCommand(cbItem.Control);
             }
         }
 

@@ -149,7 +149,7 @@ namespace SetApp.Protocol
         /// <summary>
         /// True for every value except 0, including values outside the enum.
         /// </summary>
-        public bool HasDaylightSaving => DaylightSavingMode != (DaylightSavingModes)0;
+        public bool HasDaylightSaving => DaylightSavingMode != DaylightSavingModes.None;
         public DaylightSavingModes DaylightSavingMode { get; set; }
         public void SetDaylightSavingMode(List<string> response)
         {
@@ -514,7 +514,7 @@ namespace SetApp.Protocol
                     validCmd = command.GetDetails(HSCommand.KeyParam + HSCommand.KeyAccessPassword);
                 else
                 {
-                    commandResponseMessage = $"NAK {3}";
+                    commandResponseMessage = "NAK 3";
                     return;
                 }
             }
@@ -632,7 +632,7 @@ namespace SetApp.Protocol
                 }
             }
             else
-                commandResponseMessage = $"NAK {7}";
+                commandResponseMessage = "NAK 7";
 
             // Persisted after every command handled here.
             if (App.Settings.SaveSimulationSettings) App.Settings.SimulationSettings = simulationData;
@@ -1067,7 +1067,7 @@ namespace SetApp.Protocol
                 int cmdNum;
                 if (int.TryParse(cmd["cmd"].ToString(), out cmdNum))
                 {
-                    commandResponseMessage += $"\rCMD {cmdNum} STR {cmd["name"].ToString().Length.ToString()} {cmd["name"].ToString()}";
+                    commandResponseMessage += $"\rCMD {cmdNum} STR {cmd["name"].ToString().Length} {cmd["name"].ToString()}";
                 }
             }
         }

@@ -190,7 +190,7 @@ namespace Common.Core.Services.MobileAppsApi.Implementations
         {
             try
             {
-                BaseResponse<T> deviceInfos = await SendAsync<BaseResponse<T>>(restUrl,
+                return await SendAsync<BaseResponse<T>>(restUrl,
                     async (responseMessage) =>
                     {
                         if (responseMessage == null)
@@ -206,8 +206,6 @@ namespace Common.Core.Services.MobileAppsApi.Implementations
                         string jsonString = await responseMessage.Content.ReadAsStringAsync();
                         return new BaseResponse<T>(JsonConvert.DeserializeObject<T>(jsonString));
                     });
-
-                return deviceInfos;
             }
             catch (Exception e)
             {

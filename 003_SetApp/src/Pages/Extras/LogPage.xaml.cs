@@ -50,7 +50,7 @@ namespace SetApp.Pages.Extras
             {
                 // Only return code 0 rebuilds and reads again; any other code leaves the current
                 // list and reading stopped.
-                if (args.ReturnCode == 0)
+                if (args.ReturnCode == UiCloseResult.Ok)
                     ReInitList();
             };
             Navigation.PushPopupAsync(page);

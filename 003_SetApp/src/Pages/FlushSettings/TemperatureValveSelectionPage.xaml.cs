@@ -25,11 +25,11 @@ namespace SetApp.Pages.FlushSettings
             // mask.
             mViewModel.ClosePopupCommand = new Command(() =>
             {
-                Close(1);
+                Close(UiCloseResult.Cancel);
             });
             mViewModel.CancelCommand = new Command(() =>
             {
-                Close(1);
+                Close(UiCloseResult.Cancel);
             });
             mViewModel.FinishCommand = new Command(SaveAndClose);
         }
@@ -70,7 +70,7 @@ namespace SetApp.Pages.FlushSettings
         private void SaveAndClose()
         {
             // Code 0 means confirmed, and only this path returns the mask.
-            Close(0, mViewModel.ValveBitmask);
+            Close(UiCloseResult.Ok, mViewModel.ValveBitmask);
         }
     }
 }
