@@ -1,5 +1,5 @@
 // Example caller of 002_CommonCoreServices: hands the library its configuration and runs the library
-// jobs L1-L5 against the catalog and mobile-apps APIs under the URL given (e.g. stubs/ApiServer).
+// jobs against the catalog and mobile-apps APIs under the URL given (e.g. stubs/ApiServer).
 // Usage: CommonCoreServices.Example <base url>   (catalog at <url>/catalog, mobile apps at <url>/mobileapps)
 using System.Reflection;
 using System.Text;
@@ -19,12 +19,12 @@ if (args.Length < 1)
 }
 string baseUrl = args[0].TrimEnd('/');
 
-// L4: the key and credentials travel embedded in this program, read back through 002's BundledResourcesService.
+// The key and credentials travel embedded in this program, read back through 002's BundledResourcesService.
 string configText = new BundledResourcesService().GetResourceFileAsString(Assembly.GetExecutingAssembly(), "example-config.json");
 JObject config = JObject.Parse(configText);
-Console.WriteLine($"L4 bundled resource example-config.json: {config.ToString(Newtonsoft.Json.Formatting.None)}");
+Console.WriteLine($"Bundled resource example-config.json: {config.ToString(Newtonsoft.Json.Formatting.None)}");
 
-// L1: catalog
+// Catalog
 var catalogConfig = config["Catalog"].ToObject<CatalogApiConfig>();
 catalogConfig.BaseUrl = baseUrl + "/catalog";
 var catalog = new CatalogDataApiService();
@@ -38,43 +38,43 @@ if (product == null || byArticle == null || found == null)
     Console.Error.WriteLine("The catalog API answered nothing: check the URL and the key.");
     return 1;
 }
-Console.WriteLine($"L1 product {product.ProductId}: {product.Name} ({product.Articles.ArticlesList.Length} articles)");
-Console.WriteLine($"L1 article 600200: {byArticle.Name}, {byArticle.Articles.ArticlesList[0].Description}");
-Console.WriteLine($"L1 search bleDevice=HS2: {found.Total} found: {string.Join(", ", found.Results.Select(p => p.Name))}");
+Console.WriteLine($"Product {product.ProductId}: {product.Name} ({product.Articles.ArticlesList.Length} articles)");
+Console.WriteLine($"Article 600200: {byArticle.Name}, {byArticle.Articles.ArticlesList[0].Description}");
+Console.WriteLine($"Search bleDevice=HS2: {found.Total} found: {string.Join(", ", found.Results.Select(p => p.Name))}");
 string imageUrl = found.Results.First(p => p.Gallery != null).Gallery.GetLargeImagePaths().First();
-Console.WriteLine($"L1 gallery image (large): {imageUrl}");
+Console.WriteLine($"Gallery image (large): {imageUrl}");
 
-// L2: mobile apps API
+// Mobile apps API
 var mobileConfig = config["MobileApps"].ToObject<ExampleMobileAppConfiguration>();
 mobileConfig.Url = baseUrl + "/mobileapps";
 var mobileApps = new MobileAppsService(mobileConfig);
 
 BaseResponse<FirmwareDataJson> firmware = await mobileApps.GetFirmwareInfoAsync("HS2");
-Console.WriteLine($"L2 firmware HS2: {firmware.ErrorCode} {firmware.DebugMessage}");
+Console.WriteLine($"Firmware HS2: {firmware.ErrorCode} {firmware.DebugMessage}");
 if (!firmware.IsSuccessfull)
 {
     return 1;
 }
 Console.WriteLine($"   package {firmware.Data.FirmwarePackageVersion}, RS {firmware.Data.RsVersion}, TS {firmware.Data.TsVersion}, {firmware.Data.DataUrl}");
-// L5: the version comes from the file name
-Console.WriteLine($"L5 version of {firmware.Data.FirmwareFileName}: {FirmwareVersionUtils.ParseVersionFromFileName(firmware.Data.FirmwareFileName)}");
+// The version comes from the file name
+Console.WriteLine($"Version of {firmware.Data.FirmwareFileName}: {FirmwareVersionUtils.ParseVersionFromFileName(firmware.Data.FirmwareFileName)}");
 
 BaseResponse<SettingsJson> settings = await mobileApps.GetDeviceSettingsAsync(0, "HS2");
-Console.WriteLine($"L2 device settings HS2: {settings.ErrorCode}, version {settings.Data?.Meta.SettingsVersion}: {(settings.Data == null ? "" : Encoding.UTF8.GetString(settings.Data.Data))}");
+Console.WriteLine($"Device settings HS2: {settings.ErrorCode}, version {settings.Data?.Meta.SettingsVersion}: {(settings.Data == null ? "" : Encoding.UTF8.GetString(settings.Data.Data))}");
 
 var downloaded = new TaskCompletionSource<BaseResponse<DownloadData>>();
 mobileApps.DownloadItemAsync(firmware.Data.DataUrl, "firmware", Path.Combine(Path.GetTempPath(), firmware.Data.FirmwareFileName),
     CancellationToken.None, response => downloaded.TrySetResult(response));
 BaseResponse<DownloadData> download = await downloaded.Task;
-Console.WriteLine($"L2 firmware download: {download.ErrorCode} {download.DebugMessage}{download.Data?.Content.Length} bytes, first line {(download.Data == null ? "" : Encoding.ASCII.GetString(download.Data.Content).Split('\n')[0])}");
+Console.WriteLine($"Firmware download: {download.ErrorCode} {download.DebugMessage}{download.Data?.Content.Length} bytes, first line {(download.Data == null ? "" : Encoding.ASCII.GetString(download.Data.Content).Split('\n')[0])}");
 
-// L3: simple download of the gallery image, with progress
+// Simple download of the gallery image, with progress
 string target = Path.Combine(Path.GetTempPath(), Path.GetFileName(new Uri(imageUrl).LocalPath));
 SimpleDownloadService.FileResponse file = await new SimpleDownloadService().FetchFileAsync<SimpleDownloadService.FileResponse>(
     imageUrl, target, new ConsoleProgress(), CancellationToken.None);
 Console.WriteLine(file == null
-    ? "L3 download failed"
-    : $"L3 downloaded {file.FileName} ({file.FileType}) to {file.FilePath}, {new FileInfo(file.FilePath).Length} bytes");
+    ? "Download failed"
+    : $"Downloaded {file.FileName} ({file.FileType}) to {file.FilePath}, {new FileInfo(file.FilePath).Length} bytes");
 return file == null ? 1 : 0;
 
 /// <summary>The caller's own configuration of the mobile apps API, filled from the bundled JSON and the URL.</summary>
@@ -92,5 +92,5 @@ internal class ExampleMobileAppConfiguration : IMobileAppServiceConfiguration
 internal class ConsoleProgress : IProgress<SimpleDownloadService.ProgressDownloadBytes>
 {
     public void Report(SimpleDownloadService.ProgressDownloadBytes value) =>
-        Console.WriteLine($"L3 progress {value.BytesReceived}/{value.TotalBytes} bytes ({value.PercentComplete}%){(value.IsFinished ? " finished" : "")}");
+        Console.WriteLine($"Progress {value.BytesReceived}/{value.TotalBytes} bytes ({value.PercentComplete}%){(value.IsFinished ? " finished" : "")}");
 }
