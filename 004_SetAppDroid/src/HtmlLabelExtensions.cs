@@ -104,9 +104,8 @@ namespace SetApp.Droid
             var index = spanText.IndexOf("\n" + text + "\n");
             if (index != -1)
             {
-                // index points at the leading newline, so the span covers that newline plus the
-                // text and stops before the last character's... actually it ends at index +
-                // text.Length + 1, i.e. the leading newline and all of the text.
+                // index points at the leading newline, so the span ends at index + text.Length + 1
+                // and covers that newline and all of the text.
                 span.SetSpan(new BackgroundColorSpan(color), index, index + text.Length + 1, ASpanTypes.ExclusiveExclusive);
                 span.SetSpan(new ForegroundColorSpan(AColor.White), index, index + text.Length + 1, ASpanTypes.ExclusiveExclusive);
             }
