@@ -32,9 +32,7 @@ namespace Rg.Plugins.Popup.Services
             if (mPopupStack.Count == 0)
                 throw new InvalidOperationException("No popup page to pop.");
 
-            var page = mPopupStack[mPopupStack.Count - 1];
-            mPopupStack.RemoveAt(mPopupStack.Count - 1);
-            page.SendDisappearing();
+            Remove(mPopupStack[mPopupStack.Count - 1]);
             return Task.CompletedTask;
         }
 
