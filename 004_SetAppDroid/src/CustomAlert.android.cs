@@ -42,9 +42,9 @@ namespace SetApp.Droid
 
 		public void UpdateAlert(string title, string message)
 		{
-			// A progress dialog takes precedence; the plain popup is updated only when no progress
-			// dialog has been created.
-			if (progress is not null)
+			// A progress dialog that is still showing takes precedence; a dismissed one is left
+			// alone, and the plain popup is updated.
+			if (progress is not null && progress.IsShowing)
 			{
 				// Empty title or message leaves the current text unchanged instead of blanking it.
 				if (!string.IsNullOrEmpty(title))

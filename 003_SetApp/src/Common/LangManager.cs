@@ -61,11 +61,11 @@ namespace SetApp.Common
         }
 
         /// <summary>
-        /// Falls back to the key itself when no translation exists.
+        /// Falls back to the key itself when no translation exists or no file has loaded.
         /// </summary>
         public string GetLocal(string key)
         {
-            if (values.ContainsKey(key))
+            if (values != null && values.ContainsKey(key))
             {
                 return this.Get(key);
             }

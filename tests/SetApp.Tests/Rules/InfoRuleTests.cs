@@ -1,4 +1,4 @@
-// Rules under the manuals (J16) and the command log (J19), checked in-process on 003's classes.
+// Rules under the texts (J1), the manuals (J16) and the command log (J19), checked in-process on 003's classes.
 using SetApp.Interfaces;
 using SetApp.Protocol.Commands;
 using Xunit;
@@ -48,6 +48,13 @@ namespace SetApp.Tests.Rules
             var shown = log.GetEntries(true);
             Assert.Equal(133, shown.Count);
             Assert.DoesNotContain(shown, e => e.Item2.Identifier == "82");
+        }
+
+        [Fact]
+        public void ALanguageWithoutATextFileGivesEachKeyBack()
+        {
+            // Italian is a language code with no l10n file.
+            Assert.Equal("select_language", new SetApp.Common.LangManager(SetApp.Common.LangManager.Code.IT).GetLocal("select_language"));
         }
     }
 }
