@@ -55,8 +55,6 @@ namespace SetApp.Droid
 				{
 					progress.SetMessage(message);
 				}
-				if (!progress.IsShowing)
-					progress.Show();
 				return;
 			}
 			if (PopUp is null) return;
