@@ -66,9 +66,17 @@ namespace SetApp.Tests.App
         public string WaitFor(string text, int seconds = 20)
         {
             var until = DateTime.UtcNow.AddSeconds(seconds);
+            var look = DateTime.UtcNow.AddSeconds(3);
             while (!Recent.Contains(text))
             {
                 Assert.True(DateTime.UtcNow < until, $"'{text}' did not show in {seconds} s. Output since the last command:\n{Recent}");
+                // The screen prints by itself only when its rows come or go; an empty command
+                // prints it again, with the values changed since.
+                if (DateTime.UtcNow > look)
+                {
+                    mProcess.StandardInput.WriteLine();
+                    look = DateTime.UtcNow.AddSeconds(3);
+                }
                 Thread.Sleep(100);
             }
             WaitQuiet();
